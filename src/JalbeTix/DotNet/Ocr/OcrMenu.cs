@@ -692,11 +692,11 @@ namespace JalbeTix.DotNet.Ocr
 
         public static int ToIndex(CharHeightType charHeight)
         {
-            if ((charHeight == CharHeightType.HEIGHT_5_0))
+            if ((charHeight == CharHeightType.TIGHT))
             {
                 return 0;
             }
-            // Every value other than HEIGHT_5_0 maps to 1.
+            // Every value other than TIGHT maps to 1.
             return 1;
         }
 
@@ -746,7 +746,7 @@ namespace JalbeTix.DotNet.Ocr
 
         public static int ToIndex(MorphologyFilterType morphologyFilter)
         {
-            if ((morphologyFilter == MorphologyFilterType.OFF))
+            if ((morphologyFilter == MorphologyFilterType.NON))
             {
                 return 0;
             }
