@@ -634,8 +634,17 @@ namespace JalbeTix.DotNet.Ocr
         /// </summary>
         /// <param name="command">発行するコマンド</param>
         /// <param name="encoding">デコードプラグイン用エンコーディング("ASCII"、"UNICODE")</param>
-        private static void ExecuteCommand(string command, Encoding encoding)
+        private static unsafe void ExecuteCommand(string command, Encoding encoding)
         {
+            byte[] menu = OcrFormat.ToByteArrayWithTerminator(command, encoding);
+            fixed (byte* pMenu = menu)
+            {
+                int result = RennovioOcr_ExecuteCommand(pMenu);
+                if (0 != result)
+                {
+                    throw new Exception("RennovioOcr_ExecuteCommand: " + result.ToString());
+                }
+            }
         }
 
         /// <summary>

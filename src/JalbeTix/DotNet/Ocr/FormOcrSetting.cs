@@ -399,6 +399,22 @@ namespace JalbeTix.DotNet.Ocr
         [DllImport("OcrDecoderDll.dll")]
         unsafe private static extern int RennovioOcr_ExecuteCommand(byte* pMenu);
 
+        /// <summary>
+        /// Hands the command to the decoder plug-in as a NUL-terminated byte array.
+        /// </summary>
+        unsafe private static void ExecuteCommand(string command, Encoding encoding)
+        {
+            byte[] menu = OcrFormat.ToByteArrayWithTerminator(command, encoding);
+            fixed (byte* pMenu = menu)
+            {
+                int result = RennovioOcr_ExecuteCommand(pMenu);
+                if (0 != result)
+                {
+                    throw new Exception("RennovioOcr_ExecuteCommand: " + result.ToString());
+                }
+            }
+        }
+
         private void WriteTextBox()
         {
             OcrMenu ocrMenu = this.mOcrMenu;
