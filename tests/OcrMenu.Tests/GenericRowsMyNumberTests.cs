@@ -23,7 +23,7 @@ namespace OcrMenu.Tests
             serializer.Serialize(text, generic);
             generic.ClearFormat();
 
-            string expected = "OCRGENDFT" + "OCRGENDCD0" + "OCRGENFMTENA1" + "OCRGENFMTCA2" + "OCRGENFMTBK2Kdd2DdKMNUSAV" + "OCRGENTHR3";
+            string expected = "OCRGENDFT" + "OCRGENDCD0" + "OCRGENFMTENA1" + "OCRGENFMTCA2" + "OCRGENFMTBK2K6464324464KMNUSAV" + "OCRGENTHR3";
             Assert.Equal(expected, clone.Command);
             Assert.Equal(expected, ((OcrGeneric)serializer.Deserialize(new StringReader(text.ToString()))).Command);
         }
@@ -36,7 +36,7 @@ namespace OcrMenu.Tests
 
             Assert.Equal("OCRROWDFT" + "OCRROWDRC2" + "OCRROWCHRHGT0" + "OCRROWFLTNUF1", rows.Command);
             rows.IsEnabledVariableLength = false;
-            Assert.Equal("OCRROWDFT" + "OCRROWDRC2" + "OCRROWFMTENA1" + "OCRROWFMTCA2" + "OCRROWFMTBK2KdndKMNUSAV" + "OCRROWCHRHGT0" + "OCRROWFLTNUF1", rows.Command);
+            Assert.Equal("OCRROWDFT" + "OCRROWDRC2" + "OCRROWFMTENA1" + "OCRROWFMTCA2" + "OCRROWFMTBK2K646E64KMNUSAV" + "OCRROWCHRHGT0" + "OCRROWFLTNUF1", rows.Command);
         }
 
         [Fact]

@@ -288,11 +288,12 @@ namespace JalbeTix.DotNet.Ocr
         }
 
         /// <summary>
-        /// The format is already a hex string, so it is sent as it is.
+        /// The hex string of the settings goes out as OcrFormat.ToCommand sends every text: in hex
+        /// between the K markers.
         /// </summary>
         public static string CommandSetFormat(string formatHex)
         {
-            return OcrFormat.ToCommand(Tag(), formatHex, false);
+            return OcrFormat.ToCommand(Tag(), formatHex);
         }
 
         public static string CommandDelimiter(DelimiterType delimiter)
