@@ -114,8 +114,8 @@ namespace JalbeTix.DotNet.Ocr
                 }
             }
             // The file is deleted before the entry is dropped from the list, since its name is
-            // read from that entry.
-            File.Delete(mOcrFavorites.Favorite[index].FileName);
+            // read from that entry; the name is bare, so it is looked for in folderName.
+            File.Delete(Path.Combine(folderName, mOcrFavorites.Favorite[index].FileName));
             mOcrFavorites.RemoveAt(index);
             mOcrFavorites.Save(Path.Combine(folderName, OcrFavorites.FileName));
         }
