@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Ixtetro.SDK.Ocr;
-using Ixtetro.SDK.Ocr.Menu;
 
 namespace JalbeTix.DotNet.Ocr
 {

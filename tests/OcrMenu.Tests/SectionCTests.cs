@@ -1,0 +1,71 @@
+using Ixtetro.SDK.Ocr;
+using Ixtetro.SDK.Scan;
+using JalbeTix.DotNet;
+using JalbeTix.DotNet.Ocr;
+using Xunit;
+
+namespace OcrMenu.Tests
+{
+    public class SectionCTests
+    {
+        [Fact]
+        public void MrzCommandIsDefaultThenTheChangedSettings()
+        {
+            var mrz = new OcrMrz { InputDirection = InputDirectionType.BACKWARD, IsEnabledCheckValidity = false, OutputFormat = OcrMrz.OutputFormatType.CSV };
+
+            Assert.Equal("OCRMRZDFT" + "OCRMRZDRC1" + "OCRMRZVLDENA0" + "OCRMRZOPT1", mrz.Command);
+            Assert.Equal(OcrMrz.OutputFormatType.XML, OcrMrz.ToOutputFormat(2, OcrMrz.OutputFormatType.ASIS));
+            Assert.Equal(OcrMrz.OutputFormatType.CSV, OcrMrz.ToOutputFormat(3, OcrMrz.OutputFormatType.CSV));
+        }
+
+        [Fact]
+        public void DebugCommandSendsHeaderBeforeXmlAndTheInformationQuery()
+        {
+            var debug = new OcrDebugMenu();
+            Assert.False(debug.IsEnabled);
+
+            debug.IsEnabledHeader = true;
+            debug.IsEnabledErrorInformation = true;
+            debug.IsEnabledConfiguration = true;
+
+            Assert.True(debug.IsEnabled);
+            Assert.Equal(OcrDebugMenu.CommandDefault() + OcrDebugMenu.CommandDecoderHeader() + "OCRDBGCFGENA1", debug.Command);
+        }
+
+        [Fact]
+        public void ImageCommandComparesHeightWithTheTargetDefault()
+        {
+            var image = OcrImageMenu.Make(DeviceInfo.MenuTargetType.ANDROID);
+            image.RoiWidth = RectangleRegion.RoiSizeType.QUARTER_SIZE;
+            image.IsEnabledAimerHit = true;
+
+            Assert.Equal("OCRIMGDFT" + OcrImageMenu.CommandRoiWidth(RectangleRegion.RoiSizeType.QUARTER_SIZE) + "OCRIMGAIMHIT2", image.Command);
+
+            image.SetMenuTarget(DeviceInfo.MenuTargetType.XENON1950);
+            Assert.Equal("OCRIMGDFT" + "OCRIMGROIHRZ2" + "OCRIMGROIVRT1" + "OCRIMGAIMHIT1", image.Command);
+        }
+
+        [Fact]
+        public void MakeGivesEachTargetItsOwnDefaults()
+        {
+            var android = OcrImageMenu.Make(DeviceInfo.MenuTargetType.ANDROID);
+            var xenon = OcrImageMenu.Make(DeviceInfo.MenuTargetType.XENON1950);
+
+            Assert.Equal(RectangleRegion.RoiSizeType.HALF_SIZE, android.RoiHeight);
+            Assert.Equal(AimerType.LASER, android.Aimer);
+            Assert.Equal(RectangleRegion.RoiSizeType.QUARTER_SIZE, xenon.RoiHeight);
+            Assert.Equal(AimerType.LED, xenon.Aimer);
+            Assert.Equal(OcrImageMenu.CommandDefault(), android.Command);
+            Assert.Equal(OcrImageMenu.CommandDefault(), xenon.Command);
+            Assert.True(xenon.ImageRegion.Width > 0 && xenon.ImageRegion.Height > 0);
+        }
+
+        [Fact]
+        public void AimerIndexPacksHitAndAimer()
+        {
+            Assert.Equal(0, OcrImageMenu.ToIndex(false, AimerType.LASER));
+            Assert.Equal(1, OcrImageMenu.ToIndex(true, AimerType.LED));
+            Assert.Equal(2, OcrImageMenu.ToIndex(true, AimerType.LASER));
+        }
+    }
+}
