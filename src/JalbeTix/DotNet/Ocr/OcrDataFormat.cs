@@ -125,8 +125,8 @@ namespace JalbeTix.DotNet.Ocr
         /// <summary>
         /// Only what differs from the defaults is sent, so a fresh or reset object gives an empty
         /// string. The enables are sent only when on, and each replacement pair is sent as its own
-        /// command. For example, the prefix "A", the terminator CR and the pair "a" to "" give
-        /// "OCRDATPFX41" + "OCRDATTRC1" + "OCRDATRPLENA1" + "OCRDATRPLCHR61".
+        /// command. For example, the prefix "A", the terminator CR and, with replacement on, the
+        /// pair "a" to "" give "OCRDATPFX41OCRDATTRC1OCRDATRPLENA1OCRDATRPLCHR61".
         /// </summary>
         public string Command
         {
