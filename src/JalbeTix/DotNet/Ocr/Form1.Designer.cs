@@ -102,6 +102,7 @@ namespace JalbeTix.DotNet.Ocr
             // 
             // mComboBoxMenuTarget
             // 
+            this.mComboBoxMenuTarget.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.mComboBoxMenuTarget.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.mComboBoxMenuTarget.FormattingEnabled = true;
             resources.ApplyResources(this.mComboBoxMenuTarget, "mComboBoxMenuTarget");
