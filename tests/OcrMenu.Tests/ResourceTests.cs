@@ -1,0 +1,71 @@
+using System;
+using System.Windows.Forms;
+using JalbeTix.DotNet;
+using JalbeTix.DotNet.Ocr;
+using Xunit;
+
+namespace OcrMenu.Tests
+{
+    public class ResourceTests
+    {
+        [Fact]
+        public void VersionWindowShowsTheEmbeddedVersionText()
+        {
+            using (var form = new FormVersion("JalbeTix.DotNet.Ocr.version.soldedor.txt"))
+            {
+                Assert.Equal("OCR Menu", TextOf(form, "mLabelTitle"));
+                Assert.Equal("Version 3.0.0", TextOf(form, "mLabelVersion"));
+                Assert.Equal("Release Date 2026-12-14", TextOf(form, "mLabelReleaseDate"));
+            }
+        }
+
+        [Fact]
+        public void UnknownVersionTextGivesTheVersionMessage()
+        {
+            var e = Assert.Throws<Exception>(() => new FormVersion("JalbeTix.DotNet.Ocr.version.missing.txt"));
+            Assert.Equal("Software version information is not available.", e.Message);
+        }
+
+        [Fact]
+        public void ScreensLayOutEveryControlInsideWithoutOverlap()
+        {
+            var names = new[] { "Kept", "Scan" };
+            foreach (var form in new Form[] { new FormOptionAll(), new FormFavoriteAdd(names), new FormFavoriteEdit(names) })
+            {
+                using (form)
+                {
+                    AssertLaidOut(form);
+                }
+            }
+        }
+
+        private static string TextOf(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true)[0].Text;
+        }
+
+        // Visible is false for every control of a form not shown, so all controls are checked.
+        private static void AssertLaidOut(Control parent)
+        {
+            var inside = parent.ClientRectangle;
+            var path = parent.FindForm().Name + "/" + parent.Name;
+            foreach (Control c in parent.Controls)
+            {
+                Assert.False(c.Width <= 0 || c.Height <= 0, path + "/" + c.Name + " has no size");
+                Assert.True(inside.Contains(c.Bounds), path + "/" + c.Name + " " + c.Bounds + " lies outside " + inside);
+                if (c is ButtonBase || c is Label || c is GroupBox || c is TabPage)
+                {
+                    Assert.False(string.IsNullOrEmpty(c.Text), path + "/" + c.Name + " has no text");
+                }
+                foreach (Control other in parent.Controls)
+                {
+                    Assert.False(c != other && !(parent is TabControl) && c.Bounds.IntersectsWith(other.Bounds), path + ": " + c.Name + " overlaps " + other.Name);
+                }
+                if (c is GroupBox || c is TabControl || c is TabPage)
+                {
+                    AssertLaidOut(c);
+                }
+            }
+        }
+    }
+}
