@@ -1,0 +1,48 @@
+using System.Drawing;
+using System.IO;
+using JalbeTix.DotNet;
+using Xunit;
+using ZXing;
+
+namespace OcrMenu.Tests
+{
+    public class MenuCodeTests
+    {
+        const string Command = "PAP131;TERMID134;PLGDBG0;PLGDCE1;PLGDCNDecodeConf;PLGINF";
+
+        static string Decode(Bitmap bitmap, BarcodeFormat format)
+        {
+            var reader = new BarcodeReader { Options = { PossibleFormats = new[] { format }, TryHarder = true } };
+            var result = reader.Decode(bitmap);
+            return result == null ? null : result.Text;
+        }
+
+        [Fact]
+        public void SavedAztecBitmapIsABmpThatDecodesToTheCommand()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "codes-aztec.bmp");
+            AztecMenu.ToBitmap(Command).Save(path);
+            Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path), 0, 2));
+            // ZXing needs two pixels a module; the scanner reads the saved module size from paper.
+            using (var saved = new Bitmap(path))
+            using (var twice = new Bitmap(saved.Width * 2, saved.Height * 2))
+            {
+                using (var g = Graphics.FromImage(twice))
+                {
+                    g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                    g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
+                    g.DrawImage(saved, 0, 0, twice.Width, twice.Height);
+                }
+                Assert.Equal(Command, Decode(twice, BarcodeFormat.AZTEC));
+            }
+        }
+
+        [Fact]
+        public void ScaledQrBitmapDecodesToTheCommand()
+        {
+            Bitmap one = QrMenu.ToBitmap(Command, 1), four = QrMenu.ToBitmap(Command, 4);
+            Assert.Equal(one.Width * 4, four.Width);
+            Assert.Equal(Command, Decode(four, BarcodeFormat.QR_CODE));
+        }
+    }
+}
