@@ -76,6 +76,43 @@ namespace OcrMenu.Tests
             Assert.EndsWith("KMNUSAVOCRGENTHR7", generic.Command);
         }
 
+        [Fact]
+        public void DeviceReportReadsBackIntoTheSameCommands()
+        {
+            var xml = new OcrMenuXml("<OCRGEN cm=\"DCD\">0</OCRGEN><OCRGEN cm=\"FMTENA\">1</OCRGEN><OCRROW cm=\"VDM\">1</OCRROW>"
+                + "<OCRROW cm=\"ALG\">4</OCRROW><OCRMYN cm=\"CKDENA\">1</OCRMYN><OCRMYN cm=\"XYZ\">3</OCRMYN>");
+            OcrSetting setting = xml.Setting(2, 0, 0);
+
+            Assert.Equal("OCRGENDFT" + "OCRGENDCD0" + "OCRGENFMTENA1", setting.Generic.Command);
+            Assert.Equal("OCRROWDFT" + "OCRROWVDM1" + "OCRROWALG4", setting.Rows.Command);
+            Assert.Equal("OCRMYNDFT" + "OCRMYNCKDENA1", setting.MyNumber.Command);
+            Assert.Equal("XYZ", Assert.Single(xml.MenuItemMissingInTool).Attribute);
+        }
+
+        [Fact]
+        public void CommandListsOfferTheTargetsAlgorithmsAndMarkTheDefaults()
+        {
+            Assert.Contains("OCRROWALG3", ListCommands("SetListBoxRows", true, DeviceInfo.MenuTargetType.XENON1950));
+            Assert.DoesNotContain("OCRROWALG3", ListCommands("SetListBoxRows", true, DeviceInfo.MenuTargetType.XENON1900));
+            Assert.Contains("OCRGENDRC2*", ListCommands("SetListBoxGeneric"));
+        }
+
+        private static string[] ListCommands(string method, params object[] args)
+        {
+            var listBox = new ListBox();
+            var arguments = new object[args.Length + 1];
+            arguments[0] = listBox;
+            args.CopyTo(arguments, 1);
+            typeof(FormOcrCommand).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
+            var commands = new string[listBox.Items.Count];
+            for (int i = 0; i < commands.Length; i++)
+            {
+                var item = (FormOcrCommand.MenuItem)listBox.Items[i];
+                commands[i] = item.Command + (item.Comment.EndsWith("*") ? "*" : string.Empty);
+            }
+            return commands;
+        }
+
         private static T Field<T>(Form form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
