@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Ixtetro.SDK.Ocr;
 using Ixtetro.SDK.Scan;
 using JalbeTix.DotNet;
@@ -6,7 +9,7 @@ using Xunit;
 
 namespace OcrMenu.Tests
 {
-    public class SectionCTests
+    public class MrzImageDebugTests
     {
         [Fact]
         public void MrzCommandIsDefaultThenTheChangedSettings()
@@ -59,13 +62,21 @@ namespace OcrMenu.Tests
             Assert.Equal(OcrImageMenu.CommandDefault(), xenon.Command);
             Assert.True(xenon.ImageRegion.Width > 0 && xenon.ImageRegion.Height > 0);
         }
-
         [Fact]
-        public void AimerIndexPacksHitAndAimer()
+        public void CommandListsMarkTheTargetsHeightAndHideXmlFromOthers()
         {
-            Assert.Equal(0, OcrImageMenu.ToIndex(false, AimerType.LASER));
-            Assert.Equal(1, OcrImageMenu.ToIndex(true, AimerType.LED));
-            Assert.Equal(2, OcrImageMenu.ToIndex(true, AimerType.LASER));
+            var image = new ListBox();
+            var debug = new ListBox();
+            object[] imageArgs = { image, OcrImageMenu.RoiHeightDefaultt(DeviceInfo.MenuTargetType.ANDROID) };
+            object[] debugArgs = { debug, new TextBox(), false };
+            typeof(FormOcrCommand).GetMethod("SetListBoxImage", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, imageArgs);
+            typeof(FormOcrCommand).GetMethod("SetListBoxDebug", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, debugArgs);
+
+            var marked = image.Items.Cast<FormOcrCommand.MenuItem>().Where(i => i.Comment.EndsWith("*")).Select(i => i.Command);
+            Assert.Equal(new[] { "OCRIMGROIHRZ0", "OCRIMGROIVRT1" }, marked);
+            var commands = debug.Items.Cast<FormOcrCommand.MenuItem>().Select(i => i.Command).ToList();
+            Assert.Contains("OCRDBGCFGENA1", commands);
+            Assert.DoesNotContain(OcrDebugMenu.CommandDecoderXml(), commands);
         }
     }
 }
