@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using JalbeTix.DotNet;
 using JalbeTix.DotNet.Ocr;
@@ -30,12 +32,48 @@ namespace OcrMenu.Tests
         public void ScreensLayOutEveryControlInsideWithoutOverlap()
         {
             var names = new[] { "Kept", "Scan" };
-            foreach (var form in new Form[] { new FormOptionAll(), new FormFavoriteAdd(names), new FormFavoriteEdit(names) })
+            var target = DeviceInfo.MenuTargetType.XENON1950;
+            var roi = RectangleRegion.RoiSizeType.QUARTER_SIZE;
+            foreach (var form in new Form[] { new Form1(), new FormOcrCommand(true, false, true, roi, target), new FormOcrSetting(true, false, true, roi, target),
+                new FormAztecMenu("OCRALLDFT"), new FormBuiltinComand(), new FormOcrInformation(true), new FormOptionAll(), new FormFavoriteAdd(names), new FormFavoriteEdit(names) })
             {
                 using (form)
                 {
                     AssertLaidOut(form);
                 }
+            }
+        }
+
+        [Theory]
+        [InlineData("en", "OCR Command", "OCR Setting")]
+        [InlineData("ja", "OCRコマンド", "OCR設定")]
+        public void MainWindowTakesItsButtonTextsFromTheCultureLanguage(string language, string command, string setting)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            var uiCulture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(language);
+            try
+            {
+                using (var form = new LoadedForm1())
+                {
+                    form.RaiseLoad();
+                    Assert.Equal(command, TextOf(form, "mButtonCommand"));
+                    Assert.Equal(setting, TextOf(form, "mButtonSetting"));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+                JalbeTix.DotNet.Ocr.Properties.Resources.Culture = null;
+            }
+        }
+
+        private class LoadedForm1 : Form1
+        {
+            public void RaiseLoad()
+            {
+                OnLoad(EventArgs.Empty);
             }
         }
 
