@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using JalbeTix.DotNet;
+using JalbeTix.DotNet.Ocr;
+using Xunit;
+
+namespace OcrMenu.Tests
+{
+    public class AppTests
+    {
+        [Fact]
+        public void LauncherStartsAndCloses()
+        {
+            var form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal(4, ((ComboBox)Find(form, "mComboBoxMenuTarget")).Items.Count);
+            form.Close();
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void PickingTwoEntriesBuildsTheCommandAndSendsItToTheDecoder()
+        {
+            var log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("OCR_DECODER_STUB_LOG", log);
+            try
+            {
+                using (var form = new FormOcrCommand(false, true, true, RectangleRegion.RoiSizeType.QUARTER_SIZE, DeviceInfo.MenuTargetType.XENON1950))
+                {
+                    form.Show();
+                    var list = (ListBox)Find(form, "mListBoxOcr");
+                    Pick(form, list, 0);
+                    Pick(form, list, 3);
+
+                    var picked = ((FormOcrCommand.MenuItem)list.Items[0]).Command + ((FormOcrCommand.MenuItem)list.Items[3]).Command;
+                    Assert.Equal("9900D0000" + picked, Find(form, "mTextBoxCommand").Text);
+                    Assert.Equal(2, ((ListBox)Find(form, "mListBoxCommand")).Items.Count);
+                    var sent = File.ReadAllLines(log);
+                    Assert.Equal(picked, sent[sent.Length - 1]);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("OCR_DECODER_STUB_LOG", null);
+                File.Delete(log);
+            }
+        }
+
+        private static void Pick(Form form, ListBox list, int index)
+        {
+            list.SelectedIndex = index;
+            form.GetType().GetMethod("mListBoxAll_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { list, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true)[0];
+        }
+    }
+}
