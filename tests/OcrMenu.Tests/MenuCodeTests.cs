@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using JalbeTix.DotNet;
 using Xunit;
 using ZXing;
@@ -43,6 +45,32 @@ namespace OcrMenu.Tests
             Bitmap one = QrMenu.ToBitmap(Command, 1), four = QrMenu.ToBitmap(Command, 4);
             Assert.Equal(one.Width * 4, four.Width);
             Assert.Equal(Command, Decode(four, BarcodeFormat.QR_CODE));
+        }
+
+        [Fact]
+        public void MenuWindowShowsTheCommandAsBarcode()
+        {
+            using (var form = new FormAztecMenu(Command, DeviceInfo.MenuCodeType.AZTEC_RUNE))
+            {
+                form.Show();
+                var picture = form.Controls.OfType<PictureBox>().Single();
+                Assert.Equal(Command, Decode((Bitmap)picture.Image, BarcodeFormat.AZTEC));
+                Assert.Equal(Command, form.Controls.OfType<RichTextBox>().Single().Text);
+            }
+        }
+
+        [Fact]
+        public void MenuWindowWithEmptyCommandFailsAndCloses()
+        {
+            using (var driver = new DialogDriver())
+            {
+                var form = new FormAztecMenu("");
+                var picture = form.Controls.OfType<PictureBox>().Single();
+                form.Show();
+                Assert.True(form.IsDisposed);
+                Assert.Null(picture.Image);
+                Assert.Equal(new[] { "Failed in generating a menu code." }, driver.Messages);
+            }
         }
     }
 }
