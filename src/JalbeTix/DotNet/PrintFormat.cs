@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 
 namespace JalbeTix.DotNet
@@ -8,6 +9,15 @@ namespace JalbeTix.DotNet
     /// </summary>
     internal class PrintFormat
     {
+        #region Constant
+
+        /// <summary>
+        /// Size of the letters in points.
+        /// </summary>
+        private const float FONT_SIZE = 10;
+
+        #endregion // Constant
+
         #region Private Field
 
         private string mText;
@@ -32,38 +42,49 @@ namespace JalbeTix.DotNet
         /// <summary>
         /// Draws the text from (left, top) down, broken into lines that fit between left and the
         /// right margin, and stops at the bottom margin. A command has no spaces, so lines break
-        /// between any two characters; a line end in the text starts a new line.
+        /// between any two characters; a line end in the text starts a new line. The letters go
+        /// on the page as outlines, which a printer places in page units just as a bitmap does
+        /// (Mono's printing puts drawn strings at a different scale).
         /// </summary>
         /// <param name="e">page to print on</param>
         /// <param name="left">left edge of the text</param>
         /// <param name="top">top edge of the text</param>
         public void DrawString(PrintPageEventArgs e, int left, int top)
         {
-            float width = e.MarginBounds.Right - left;
+            FontFamily family = FontFamily.GenericMonospace;
+            // The page counts in hundredths of an inch, a point is 1/72 inch.
+            float size = FONT_SIZE * 100 / 72;
+            float height = size * family.GetLineSpacing(FontStyle.Regular) / family.GetEmHeight(FontStyle.Regular);
             float y = top;
-            using (Font font = new Font(FontFamily.GenericMonospace, 10))
+            foreach (string paragraph in mText.Replace("\r", string.Empty).Split('\n'))
             {
-                float height = font.GetHeight(e.Graphics);
-                foreach (string paragraph in mText.Replace("\r", string.Empty).Split('\n'))
+                int start = 0;
+                do
                 {
-                    int start = 0;
-                    do
+                    if (y + height > e.MarginBounds.Bottom)
                     {
-                        int count = 0;
-                        while (start + count < paragraph.Length &&
-                               (count == 0 || e.Graphics.MeasureString(paragraph.Substring(start, count + 1), font, PointF.Empty, StringFormat.GenericTypographic).Width <= width))
+                        return;
+                    }
+                    GraphicsPath line = new GraphicsPath();
+                    int count = 0;
+                    while (start + count < paragraph.Length)
+                    {
+                        GraphicsPath longer = new GraphicsPath();
+                        longer.AddString(paragraph.Substring(start, count + 1), family, (int)FontStyle.Regular, size, new PointF(left, y), StringFormat.GenericTypographic);
+                        if (count > 0 && longer.GetBounds().Right > e.MarginBounds.Right)
                         {
-                            ++count;
+                            longer.Dispose();
+                            break;
                         }
-                        if (y + height > e.MarginBounds.Bottom)
-                        {
-                            return;
-                        }
-                        e.Graphics.DrawString(paragraph.Substring(start, count), font, Brushes.Black, left, y, StringFormat.GenericTypographic);
-                        start += count;
-                        y += height;
-                    } while (start < paragraph.Length);
-                }
+                        line.Dispose();
+                        line = longer;
+                        ++count;
+                    }
+                    e.Graphics.FillPath(Brushes.Black, line);
+                    line.Dispose();
+                    start += count;
+                    y += height;
+                } while (start < paragraph.Length);
             }
         }
 
