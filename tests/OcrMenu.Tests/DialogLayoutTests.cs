@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using JalbeTix.DotNet.Ocr;
+using Xunit;
+
+namespace OcrMenu.Tests
+{
+    public class DialogLayoutTests
+    {
+        // Each dialog as its caller builds it: the constructor, then the setting object it hands over.
+        private static readonly Dictionary<string, Func<Form>> Dialogs = new Dictionary<string, Func<Form>>
+        {
+            { "Barcode", () => new FormOptionBarcode(true) { Barcode = new OcrBarcode() } },
+        };
+
+        [Theory]
+        [InlineData("Barcode")]
+        public void DialogLoadsWithEveryControlSizedInsideAndApart(string dialog)
+        {
+            using (Form form = Dialogs[dialog]())
+            {
+                form.Show();
+                Application.DoEvents();
+                CheckChildren(form, dialog);
+                form.Close();
+            }
+        }
+
+        private static void CheckChildren(Control parent, string path)
+        {
+            if (parent is TabControl)
+            {
+                TabControl tabs = (TabControl)parent;
+                for (int i = 0; i < tabs.TabCount; i++)
+                {
+                    tabs.SelectedIndex = i;
+                    Application.DoEvents();
+                    CheckChildren(tabs.TabPages[i], path + "/" + tabs.TabPages[i].Name);
+                }
+                return;
+            }
+            Rectangle area = parent is GroupBox ? parent.DisplayRectangle : parent.ClientRectangle;
+            List<Control> shown = new List<Control>();
+            foreach (Control child in parent.Controls)
+            {
+                if (!child.Visible)
+                {
+                    continue;
+                }
+                string name = path + "/" + child.Name;
+                Assert.True(child.Width > 0 && child.Height > 0, name + " has no size");
+                Assert.True(area.Contains(child.Bounds), name + " " + child.Bounds + " lies outside " + area);
+                foreach (Control other in shown)
+                {
+                    Assert.False(child.Bounds.IntersectsWith(other.Bounds), name + " overlaps " + other.Name);
+                }
+                shown.Add(child);
+                if (child is GroupBox || child is TabControl || child is SplitContainer || child is SplitterPanel || child is Panel)
+                {
+                    CheckChildren(child, name);
+                }
+            }
+        }
+    }
+}
