@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Ixtetro.SDK.Ocr;
 using JalbeTix.DotNet.Ocr;
+using JalbeTix.DotNet.OcrSimulator;
 using Xunit;
 
 namespace OcrMenu.Tests
@@ -13,10 +15,22 @@ namespace OcrMenu.Tests
         private static readonly Dictionary<string, Func<Form>> Dialogs = new Dictionary<string, Func<Form>>
         {
             { "Barcode", () => new FormOptionBarcode(true) { Barcode = new OcrBarcode() } },
+            { "CharGrouping", () => new FormOptionCharGrouping(true) { Group = new OcrGroup(), VoucherFormat = new string[0], RowsFormat = new string[0] } },
+            { "GroupFormat", () => new FormGroupFormat { EnabledChars = new string[0], GroupName = "New char group 0" } },
+            { "VariableLength", () => new FormOptionVariableLength("VLF", true) { VariableLengthFormat = new OcrVariableLength() } },
+            { "VariableLengthEdit", () => new FormVariableLengthEdit { VariableLengthElement = new OcrVariableLength.Element("New variable length format 0", new string[0], new string[0], 3, 50, true) } },
+            { "GenericFormat", () => new FormGenericFormat(true, false) },
+            { "RowsFormat", () => new FormVoucherFormat(true, false, false, DecoderType.OCR_ROWS) { Group = new OcrGroup() } },
         };
 
         [Theory]
         [InlineData("Barcode")]
+        [InlineData("CharGrouping")]
+        [InlineData("GroupFormat")]
+        [InlineData("VariableLength")]
+        [InlineData("VariableLengthEdit")]
+        [InlineData("GenericFormat")]
+        [InlineData("RowsFormat")]
         public void DialogLoadsWithEveryControlSizedInsideAndApart(string dialog)
         {
             using (Form form = Dialogs[dialog]())
@@ -24,7 +38,8 @@ namespace OcrMenu.Tests
                 form.Show();
                 Application.DoEvents();
                 CheckChildren(form, dialog);
-                form.Close();
+                // Disposing closes the window without FormClosing, where the format editors
+                // validate the (empty) format and would wait on a message box.
             }
         }
 
