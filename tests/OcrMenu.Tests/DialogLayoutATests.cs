@@ -17,12 +17,14 @@ namespace OcrMenu.Tests
             { "Expiration", () => new FormOptionExpiration(true, DeviceInfo.MenuTargetType.XENON1950) { Expiration = new OcrExpiration() } },
             { "Debug", () => new FormOptionDebug(true, true) },
             { "Generic", () => new FormOptionGeneric(true) { Generic = new OcrGeneric() } },
+            { "DataFormatEdit", () => new FormDataFormatEdit { Text = "Edit Prefix", DataFormatText = "AB", StringLengthMax = OcrDataFormat.AffixLengthMax } },
         };
 
         [Theory]
         [InlineData("Expiration")]
         [InlineData("Debug")]
         [InlineData("Generic")]
+        [InlineData("DataFormatEdit")]
         public void DialogLoadsWithEveryShownControlSizedAndInside(string dialog)
         {
             using (Form form = Dialogs[dialog]())
@@ -45,7 +47,14 @@ namespace OcrMenu.Tests
                     Rectangle bounds = form.RectangleToClient(parent.RectangleToScreen(c.Bounds));
                     Assert.True(c.Width > 0 && c.Height > 0, path + "/" + c.Name + " has no size");
                     Assert.True(form.ClientRectangle.Contains(bounds), path + "/" + c.Name + " " + bounds + " lies outside " + form.ClientRectangle);
-                    AssertInside(c, path + "/" + c.Name);
+                    foreach (Control other in parent.Controls)
+                    {
+                        Assert.False(c != other && other.Visible && c.Bounds.IntersectsWith(other.Bounds), path + ": " + c.Name + " overlaps " + other.Name);
+                    }
+                    if (c is GroupBox || c is SplitContainer || c is SplitterPanel)
+                    {
+                        AssertInside(c, path + "/" + c.Name);
+                    }
                 }
             }
         }
