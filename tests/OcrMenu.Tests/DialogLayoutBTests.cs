@@ -12,10 +12,12 @@ namespace OcrMenu.Tests
         private static readonly Dictionary<string, Func<Form>> Dialogs = new Dictionary<string, Func<Form>>
         {
             { "MyNumber", () => new FormOptionMyNumber(true) { MyNumber = new OcrMyNumber() } },
+            { "Mrz", () => new FormOptionMrz(true) { Mrz = new OcrMrz() } },
         };
 
         [Theory]
         [InlineData("MyNumber")]
+        [InlineData("Mrz")]
         public void DialogLoadsWithVisibleControlsSizedInside(string dialog)
         {
             using (Form form = Dialogs[dialog]())
