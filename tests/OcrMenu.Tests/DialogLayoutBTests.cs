@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using JalbeTix.DotNet;
 using JalbeTix.DotNet.Ocr;
+using JalbeTix.DotNet.OcrSimulator;
 using Xunit;
 
 namespace OcrMenu.Tests
@@ -13,11 +15,13 @@ namespace OcrMenu.Tests
         {
             { "MyNumber", () => new FormOptionMyNumber(true) { MyNumber = new OcrMyNumber() } },
             { "Mrz", () => new FormOptionMrz(true) { Mrz = new OcrMrz() } },
+            { "Roi", () => Roi(new OcrImageMenu()) },
         };
 
         [Theory]
         [InlineData("MyNumber")]
         [InlineData("Mrz")]
+        [InlineData("Roi")]
         public void DialogLoadsWithVisibleControlsSizedInside(string dialog)
         {
             using (Form form = Dialogs[dialog]())
@@ -27,6 +31,11 @@ namespace OcrMenu.Tests
                 AssertInside(form, dialog);
                 form.Close();
             }
+        }
+
+        private static Form Roi(OcrImageMenu menu)
+        {
+            return new FormOptionRoi(menu.ImageRegion, true, DeviceInfo.MenuTargetType.XENON1950) { IsEnabledAimerHit = menu.IsEnabledAimerHit, ScanInRoi = menu.ScanInRoi, Aimer = menu.Aimer };
         }
 
         private static void AssertInside(Control parent, string path)
