@@ -49,6 +49,39 @@ namespace OcrMenu.Tests
             }
         }
 
+        [Fact]
+        public void SettingScreenBuildsTheCommandAndKeepsTheSettingAcrossReopening()
+        {
+            bool enabled;
+            using (var form = OpenSetting())
+            {
+                var category = (ListBox)Find(form, "mListBoxOcrCategory");
+                category.SelectedIndex = 0;
+                var allOcr = (CheckBox)Find(form, "mCheckBoxAllOcr");
+                var before = Find(form, "mTextBoxCommand").Text;
+                allOcr.Checked = !allOcr.Checked;
+                enabled = allOcr.Checked;
+
+                Assert.NotEqual(before, Find(form, "mTextBoxCommand").Text);
+                Assert.Equal(!enabled, Find(form, "mTextBoxCommand").Text.Contains(JalbeTix.DotNet.Ocr.OcrMenu.CommandEnableAll(false)));
+                form.Close();
+            }
+            using (var form = OpenSetting())
+            {
+                Assert.Equal(enabled, ((CheckBox)Find(form, "mCheckBoxAllOcr")).Checked);
+                Assert.Equal(0, ((ListBox)Find(form, "mListBoxOcrCategory")).SelectedIndex);
+                form.Close();
+            }
+        }
+
+        private static FormOcrSetting OpenSetting()
+        {
+            var form = new FormOcrSetting(false, false, true, RectangleRegion.RoiSizeType.QUARTER_SIZE, DeviceInfo.MenuTargetType.XENON1900);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
         private static void Pick(Form form, ListBox list, int index)
         {
             list.SelectedIndex = index;
