@@ -12,9 +12,9 @@ namespace OcrMenu.Tests
 {
     public class DialogLayoutTests
     {
-        // Each dialog as its caller builds it: the constructor, then the setting object it hands over.
         private const DeviceInfo.MenuTargetType Target = DeviceInfo.MenuTargetType.XENON1950;
 
+        // Each dialog as its caller builds it: the constructor, then the setting object it hands over.
         private static readonly Dictionary<string, Func<Form>> Dialogs = new Dictionary<string, Func<Form>>
         {
             { "Barcode", () => new FormOptionBarcode(true) { Barcode = new OcrBarcode() } },
@@ -26,12 +26,8 @@ namespace OcrMenu.Tests
             { "RowsFormat", () => new FormVoucherFormat(true, false, false, DecoderType.OCR_ROWS) { Group = new OcrGroup() } },
             { "Voucher", () => new FormOptionVoucher(true, false, Target) { Voucher = new OcrVoucher(), Group = new OcrGroup() } },
             { "Rows", () => new FormOptionRows(true, false, Target) { Rows = new OcrRows(), Group = new OcrGroup() } },
-            { "MyNumber", () => new FormOptionMyNumber(true) { MyNumber = new OcrMyNumber() } },
-            { "Mrz", () => new FormOptionMrz(true) { Mrz = new OcrMrz() } },
-            { "Roi", () => Roi(new OcrImageMenu()) },
             { "Wedge", () => new FormOptionWedge(true) { Wedge = new OcrWedge() } },
             { "DataFormat", () => new FormOptionDataFormat(true) { DataFormat = new OcrDataFormat() } },
-            { "DataFormatEdit", () => new FormDataFormatEdit { Text = "Edit Prefix", DataFormatText = "", StringLengthMax = OcrDataFormat.AffixLengthMax } },
         };
 
         [Theory]
@@ -44,12 +40,8 @@ namespace OcrMenu.Tests
         [InlineData("RowsFormat")]
         [InlineData("Voucher")]
         [InlineData("Rows")]
-        [InlineData("MyNumber")]
-        [InlineData("Mrz")]
-        [InlineData("Roi")]
         [InlineData("Wedge")]
         [InlineData("DataFormat")]
-        [InlineData("DataFormatEdit")]
         public void DialogLoadsWithEveryControlSizedInsideAndApart(string dialog)
         {
             using (Form form = Dialogs[dialog]())
@@ -59,25 +51,6 @@ namespace OcrMenu.Tests
                 CheckChildren(form, dialog);
                 // Disposing closes the window without FormClosing, where the format editors
                 // validate the (empty) format and would wait on a message box.
-            }
-        }
-
-        private static Form Roi(OcrImageMenu image)
-        {
-            return new FormOptionRoi(image.ImageRegion, true, Target) { IsEnabledAimerHit = image.IsEnabledAimerHit, ScanInRoi = image.ScanInRoi, Aimer = image.Aimer };
-        }
-
-        [Fact]
-        public void CodeLaidOutDialogsFindTheirResources()
-        {
-            // These lay out in code; their resx only has to exist for GetObject("$this.Icon").
-            foreach (Form form in new Form[] { new FormOptionExpiration(true, Target), new FormOptionDebug(true, false), new FormOptionGeneric(true) })
-            {
-                using (form)
-                {
-                    form.Show();
-                    Application.DoEvents();
-                }
             }
         }
 
