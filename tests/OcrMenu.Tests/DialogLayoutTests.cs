@@ -28,6 +28,9 @@ namespace OcrMenu.Tests
             { "Rows", () => new FormOptionRows(true, false, Target) { Rows = new OcrRows(), Group = new OcrGroup() } },
             { "Wedge", () => new FormOptionWedge(true) { Wedge = new OcrWedge() } },
             { "DataFormat", () => new FormOptionDataFormat(true) { DataFormat = new OcrDataFormat() } },
+            { "MyNumber", () => new FormOptionMyNumber(true) { MyNumber = new OcrMyNumber() } },
+            { "Mrz", () => new FormOptionMrz(true) { Mrz = new OcrMrz() } },
+            { "Roi", () => Roi(new OcrImageMenu()) },
         };
 
         [Theory]
@@ -42,6 +45,9 @@ namespace OcrMenu.Tests
         [InlineData("Rows")]
         [InlineData("Wedge")]
         [InlineData("DataFormat")]
+        [InlineData("MyNumber")]
+        [InlineData("Mrz")]
+        [InlineData("Roi")]
         public void DialogLoadsWithEveryControlSizedInsideAndApart(string dialog)
         {
             using (Form form = Dialogs[dialog]())
@@ -52,6 +58,11 @@ namespace OcrMenu.Tests
                 // Disposing closes the window without FormClosing, where the format editors
                 // validate the (empty) format and would wait on a message box.
             }
+        }
+
+        private static Form Roi(OcrImageMenu menu)
+        {
+            return new FormOptionRoi(menu.ImageRegion, true, Target) { IsEnabledAimerHit = menu.IsEnabledAimerHit, ScanInRoi = menu.ScanInRoi, Aimer = menu.Aimer };
         }
 
         private static void CheckChildren(Control parent, string path)
