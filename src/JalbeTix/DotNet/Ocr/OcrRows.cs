@@ -332,12 +332,7 @@ namespace JalbeTix.DotNet.Ocr
         /// </summary>
         private static string CommandFormat(string[] formatsHex)
         {
-            StringBuilder command = new StringBuilder(0 == formatsHex.Length ? string.Empty : CommandClearFormat());
-            foreach (string formatHex in formatsHex)
-            {
-                command.Append(CommandSetFormat(formatHex));
-            }
-            return command.ToString();
+            return (0 == formatsHex.Length ? string.Empty : CommandClearFormat()) + OcrFormat.ToCommand(Tag(), formatsHex);
         }
         #endregion OcrRows.methods.static
         #endregion OcrRows.methods

@@ -250,10 +250,7 @@ namespace JalbeTix.DotNet.Ocr
                 if (!IsEnabledVariableLength && (0 != mFormat.Length))
                 {
                     command.Append(CommandClearFormat());
-                    foreach (string format in mFormat)
-                    {
-                        command.Append(CommandSetFormat(format));
-                    }
+                    command.Append(OcrFormat.ToCommand(Tag(), mFormat));
                 }
                 command.Append(QUIET_ZONE_DEFAULT       == IsEnabledQuietZone       ? string.Empty : CommandQuietZone(IsEnabledQuietZone));
                 command.Append(DELIMITER_DEFAULT        == Delimiter                ? string.Empty : CommandDelimiter(Delimiter));
