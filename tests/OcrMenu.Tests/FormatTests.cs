@@ -53,10 +53,10 @@ namespace OcrMenu.Tests
         [Fact]
         public void RowsFormatBeyondTheRowLimitIsRefused()
         {
-            var ex = Assert.Throws<Exception>(() => OcrFormat.ValidateRowsFormat("dndndnd", true));
+            var ex = Assert.Throws<Exception>(() => OcrFormat.ValidateRowsFormat("dndndndndnd", true));
             Assert.Contains("rows", ex.Message);
-            Assert.Throws<Exception>(() => OcrFormat.ValidateRowsFormat(new[] { "d", "n", "d", "n", "d" }, "n", true));
-            OcrFormat.ValidateRowsFormat(new[] { "d", "n", "d" }, "n", true);
+            Assert.Throws<Exception>(() => OcrFormat.ValidateRowsFormat(new[] { "d", "n", "d", "n", "d", "n", "d", "n", "d" }, "n", true));
+            OcrFormat.ValidateRowsFormat(new[] { "d", "n", "d", "n", "d", "n", "d" }, "n", true);
         }
 
         [Fact]

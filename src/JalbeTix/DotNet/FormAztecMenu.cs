@@ -92,11 +92,11 @@ namespace JalbeTix.DotNet
 
 		private void mButtonCopy_Click(object sender, EventArgs e)
 		{
-			// Only this copy goes to the clipboard and is disposed afterwards; mAztecMenu stays
-			// with the form.
+			// Only this copy goes to the clipboard, which keeps it until it takes other data
+			// (Mono hands the image over only when another program asks for it); mAztecMenu
+			// stays with the form.
 			Bitmap d = new Bitmap(mAztecMenu);
 			Clipboard.SetImage(d);
-			d.Dispose();
 		}
 
 		private void FormAztecMenu_Load(object sender, EventArgs e)

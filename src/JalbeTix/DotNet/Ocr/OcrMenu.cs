@@ -754,7 +754,7 @@ namespace JalbeTix.DotNet.Ocr
             {
                 return 1;
             }
-            // Any value other than OFF or ERODE maps to 2.
+            // Any value other than NON or ERODE maps to 2.
             return 2;
         }
 

@@ -11,8 +11,8 @@ namespace JalbeTix.DotNet.Ocr
     static class OcrRowsFormat
     {
         #region OcrRowsFormat.constants
-        private const int FORMAT_COUNT_MAX = 10;
-        private const int ROW_COUNT_MAX = 3;
+        private const int FORMAT_COUNT_MAX = 4;
+        private const int ROW_COUNT_MAX = 5;
         #endregion OcrRowsFormat.constants
 
         #region OcrRowsFormat.properties
