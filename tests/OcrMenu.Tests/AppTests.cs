@@ -11,17 +11,6 @@ namespace OcrMenu.Tests
     public class AppTests
     {
         [Fact]
-        public void LauncherStartsAndCloses()
-        {
-            var form = new Form1();
-            form.Show();
-            Application.DoEvents();
-            Assert.Equal(4, ((ComboBox)Find(form, "mComboBoxMenuTarget")).Items.Count);
-            form.Close();
-            Assert.True(form.IsDisposed);
-        }
-
-        [Fact]
         public void PickingTwoEntriesBuildsTheCommandAndSendsItToTheDecoder()
         {
             var log = Path.GetTempFileName();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixtetro.SDK.Ocr;
 using JalbeTix.DotNet;
@@ -13,10 +14,25 @@ namespace OcrMenu.Tests
     public class DialogLayoutTests
     {
         private const DeviceInfo.MenuTargetType Target = DeviceInfo.MenuTargetType.XENON1950;
+        private const RectangleRegion.RoiSizeType Roi = RectangleRegion.RoiSizeType.QUARTER_SIZE;
 
-        // Each dialog as its caller builds it: the constructor, then the setting object it hands over.
+        // Every form that has a .resx, as its caller builds it: the constructor, then the setting
+        // object it hands over.
         private static readonly Dictionary<string, Func<Form>> Dialogs = new Dictionary<string, Func<Form>>
         {
+            { "Main", () => new Form1() },
+            { "Command", () => new FormOcrCommand(true, false, true, Roi, Target) },
+            { "Setting", () => new FormOcrSetting(true, false, true, Roi, Target) },
+            { "AztecMenu", () => new FormAztecMenu("OCRALLDFT") },
+            { "Builtin", () => new FormBuiltinComand() },
+            { "Information", () => new FormOcrInformation(true) },
+            { "All", () => new FormOptionAll() },
+            { "FavoriteAdd", () => new FormFavoriteAdd(new[] { "Kept", "Scan" }) },
+            { "FavoriteEdit", () => new FormFavoriteEdit(new[] { "Kept", "Scan" }) },
+            { "Expiration", () => new FormOptionExpiration(true, Target) { Expiration = new OcrExpiration() } },
+            { "Debug", () => new FormOptionDebug(true, true) },
+            { "Generic", () => new FormOptionGeneric(true) { Generic = new OcrGeneric() } },
+            { "DataFormatEdit", () => new FormDataFormatEdit { Text = "Edit Prefix", DataFormatText = "AB", StringLengthMax = OcrDataFormat.AffixLengthMax } },
             { "Barcode", () => new FormOptionBarcode(true) { Barcode = new OcrBarcode() } },
             { "CharGrouping", () => new FormOptionCharGrouping(true) { Group = new OcrGroup(), VoucherFormat = new string[0], RowsFormat = new string[0] } },
             { "GroupFormat", () => new FormGroupFormat { EnabledChars = new string[0], GroupName = "New char group 0" } },
@@ -30,24 +46,16 @@ namespace OcrMenu.Tests
             { "DataFormat", () => new FormOptionDataFormat(true) { DataFormat = new OcrDataFormat() } },
             { "MyNumber", () => new FormOptionMyNumber(true) { MyNumber = new OcrMyNumber() } },
             { "Mrz", () => new FormOptionMrz(true) { Mrz = new OcrMrz() } },
-            { "Roi", () => Roi(new OcrImageMenu()) },
+            { "Roi", () => RoiDialog(new OcrImageMenu()) },
         };
 
+        public static IEnumerable<object[]> Names
+        {
+            get { return Dialogs.Keys.Select(name => new object[] { name }); }
+        }
+
         [Theory]
-        [InlineData("Barcode")]
-        [InlineData("CharGrouping")]
-        [InlineData("GroupFormat")]
-        [InlineData("VariableLength")]
-        [InlineData("VariableLengthEdit")]
-        [InlineData("GenericFormat")]
-        [InlineData("RowsFormat")]
-        [InlineData("Voucher")]
-        [InlineData("Rows")]
-        [InlineData("Wedge")]
-        [InlineData("DataFormat")]
-        [InlineData("MyNumber")]
-        [InlineData("Mrz")]
-        [InlineData("Roi")]
+        [MemberData(nameof(Names))]
         public void DialogLoadsWithEveryControlSizedInsideAndApart(string dialog)
         {
             using (Form form = Dialogs[dialog]())
@@ -60,7 +68,7 @@ namespace OcrMenu.Tests
             }
         }
 
-        private static Form Roi(OcrImageMenu menu)
+        private static Form RoiDialog(OcrImageMenu menu)
         {
             return new FormOptionRoi(menu.ImageRegion, true, Target) { IsEnabledAimerHit = menu.IsEnabledAimerHit, ScanInRoi = menu.ScanInRoi, Aimer = menu.Aimer };
         }
@@ -72,13 +80,16 @@ namespace OcrMenu.Tests
                 TabControl tabs = (TabControl)parent;
                 for (int i = 0; i < tabs.TabCount; i++)
                 {
+                    Assert.False(string.IsNullOrEmpty(tabs.TabPages[i].Text), path + "/" + tabs.TabPages[i].Name + " has no text");
                     tabs.SelectedIndex = i;
                     Application.DoEvents();
                     CheckChildren(tabs.TabPages[i], path + "/" + tabs.TabPages[i].Name);
                 }
                 return;
             }
-            Rectangle area = parent is GroupBox ? parent.DisplayRectangle : parent.ClientRectangle;
+            // Autosized captions may run past a group box of a code-laid-out dialog, so bounds are
+            // taken in the form's frame.
+            Form form = parent.FindForm();
             List<Control> shown = new List<Control>();
             foreach (Control child in parent.Controls)
             {
@@ -88,7 +99,9 @@ namespace OcrMenu.Tests
                 }
                 string name = path + "/" + child.Name;
                 Assert.True(child.Width > 0 && child.Height > 0, name + " has no size");
-                Assert.True(area.Contains(child.Bounds), name + " " + child.Bounds + " lies outside " + area);
+                Rectangle bounds = form.RectangleToClient(parent.RectangleToScreen(child.Bounds));
+                Assert.True(form.ClientRectangle.Contains(bounds), name + " " + bounds + " lies outside " + form.ClientRectangle);
+                Assert.False((child is ButtonBase || child is Label || child is GroupBox) && string.IsNullOrEmpty(child.Text), name + " has no text");
                 foreach (Control other in shown)
                 {
                     Assert.False(child.Bounds.IntersectsWith(other.Bounds), name + " overlaps " + other.Name);

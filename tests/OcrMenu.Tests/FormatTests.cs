@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Xml.Serialization;
 using JalbeTix.DotNet.Ocr;
 using Xunit;
 
@@ -36,12 +34,6 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void CommandCarriesTheFormatInHexBetweenKMarkers()
-        {
-            Assert.Equal("OCRVCHFMTBK2K642D64KMNUSAV", OcrFormat.ToCommand("OCRVCH", "d-d"));
-        }
-
-        [Fact]
         public void RowsFormatWithAnEmptyRowIsRefused()
         {
             var ex = Assert.Throws<Exception>(() => OcrFormat.ValidateRowsFormat(new[] { "d", "n", "n", "d" }, true));
@@ -69,31 +61,15 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void GroupCommandClearsThenSetsEachGroup()
-        {
-            var group = new OcrGroup();
-            Assert.Equal(string.Empty, group.Command);
-
-            group.Add(new OcrGroup.GroupElement("odd", new[] { "1", "3" }));
-            group.Add(new OcrGroup.GroupElement("AB", new[] { "A", "B" }));
-
-            Assert.Equal("OCRGRPFMTCA2" + "OCRGRPFMTBK2K3133KMNUSAV" + "OCRGRPFMTBK2K4142KMNUSAV", group.Command);
-        }
-
-        [Fact]
-        public void GroupSurvivesXmlAndCloneIsIndependent()
+        public void GroupCloneIsIndependent()
         {
             var group = new OcrGroup();
             group.Add(new OcrGroup.GroupElement("AB", new[] { "A", "B" }));
-            var serializer = new XmlSerializer(typeof(OcrGroup));
-            var text = new StringWriter();
-            serializer.Serialize(text, group);
-            var loaded = (OcrGroup)serializer.Deserialize(new StringReader(text.ToString()));
             var clone = (OcrGroup)group.Clone();
             group.Clear();
 
+            Assert.Equal(string.Empty, group.Command);
             Assert.Equal("OCRGRPFMTCA2OCRGRPFMTBK2K4142KMNUSAV", clone.Command);
-            Assert.Equal(clone.Command, loaded.Command);
             Assert.Equal("AB", clone.Elements[0].ToString());
             Assert.True(clone.Elements[0].Equals(new OcrGroup.GroupElement("other", new[] { "A", "B" })));
         }

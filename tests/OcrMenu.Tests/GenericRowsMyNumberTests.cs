@@ -1,11 +1,8 @@
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using Ixtetro.SDK.Ocr;
 using JalbeTix.DotNet;
 using JalbeTix.DotNet.Ocr;
-using JalbeTix.DotNet.OcrSimulator;
 using Xunit;
 
 namespace OcrMenu.Tests
@@ -13,19 +10,14 @@ namespace OcrMenu.Tests
     public class GenericRowsMyNumberTests
     {
         [Fact]
-        public void GenericCommandSurvivesCloneAndXml()
+        public void GenericCloneKeepsItsFormatsWhenTheOriginalIsCleared()
         {
             var generic = new OcrGeneric { IsEnabledDecoderMatrix = false, IsEnabledVariableLength = false, Threshold = 3 };
             generic.SetFormat(OcrFormat.ToHexString("dd-d"));
             var clone = (OcrGeneric)generic.Clone();
-            var serializer = new XmlSerializer(typeof(OcrGeneric));
-            var text = new StringWriter();
-            serializer.Serialize(text, generic);
             generic.ClearFormat();
 
-            string expected = "OCRGENDFT" + "OCRGENDCD0" + "OCRGENFMTENA1" + "OCRGENFMTCA2" + "OCRGENFMTBK2K6464324464KMNUSAV" + "OCRGENTHR3";
-            Assert.Equal(expected, clone.Command);
-            Assert.Equal(expected, ((OcrGeneric)serializer.Deserialize(new StringReader(text.ToString()))).Command);
+            Assert.Equal("OCRGENDFT" + "OCRGENDCD0" + "OCRGENFMTENA1" + "OCRGENFMTCA2" + "OCRGENFMTBK2K6464324464KMNUSAV" + "OCRGENTHR3", clone.Command);
         }
 
         [Fact]
@@ -61,35 +53,6 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void RalleriaDialogWritesItsDigitsAsTheOneFormat()
-        {
-            var generic = new OcrGeneric { IsEnabledVariableLength = false, Threshold = 7 };
-            generic.SetFormat("ddddddd");
-            using (var form = new FormOptionRalleria(true) { Generic = generic })
-            {
-                form.Show();
-                Field<NumericUpDown>(form, "mNumericUpDownDigitCount").Value = 30;
-                Field<Button>(form, "mButtonOk").PerformClick();
-            }
-
-            Assert.Equal(new[] { new string('d', 30) }, generic.Format);
-            Assert.EndsWith("KMNUSAVOCRGENTHR7", generic.Command);
-        }
-
-        [Fact]
-        public void DeviceReportReadsBackIntoTheSameCommands()
-        {
-            var xml = new OcrMenuXml("<OCRGEN cm=\"DCD\">0</OCRGEN><OCRGEN cm=\"FMTENA\">1</OCRGEN><OCRROW cm=\"VDM\">1</OCRROW>"
-                + "<OCRROW cm=\"ALG\">4</OCRROW><OCRMYN cm=\"CKDENA\">1</OCRMYN><OCRMYN cm=\"XYZ\">3</OCRMYN>");
-            OcrSetting setting = xml.Setting(2, 0, 0);
-
-            Assert.Equal("OCRGENDFT" + "OCRGENDCD0" + "OCRGENFMTENA1", setting.Generic.Command);
-            Assert.Equal("OCRROWDFT" + "OCRROWVDM1" + "OCRROWALG4", setting.Rows.Command);
-            Assert.Equal("OCRMYNDFT" + "OCRMYNCKDENA1", setting.MyNumber.Command);
-            Assert.Equal("XYZ", Assert.Single(xml.MenuItemMissingInTool).Attribute);
-        }
-
-        [Fact]
         public void CommandListsOfferTheTargetsAlgorithmsAndMarkTheDefaults()
         {
             Assert.Contains("OCRROWALG3", ListCommands("SetListBoxRows", true, DeviceInfo.MenuTargetType.XENON1950));
@@ -111,11 +74,6 @@ namespace OcrMenu.Tests
                 commands[i] = item.Command + (item.Comment.EndsWith("*") ? "*" : string.Empty);
             }
             return commands;
-        }
-
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
     }
 }

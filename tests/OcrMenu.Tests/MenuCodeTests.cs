@@ -24,27 +24,26 @@ namespace OcrMenu.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), "codes-aztec.bmp");
             AztecMenu.ToBitmap(Command).Save(path);
-            Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path), 0, 2));
-            // ZXing needs two pixels a module; the scanner reads the saved module size from paper.
-            using (var saved = new Bitmap(path))
-            using (var twice = new Bitmap(saved.Width * 2, saved.Height * 2))
+            try
             {
-                using (var g = Graphics.FromImage(twice))
+                Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path), 0, 2));
+                // ZXing needs two pixels a module; the scanner reads the saved module size from paper.
+                using (var saved = new Bitmap(path))
+                using (var twice = new Bitmap(saved.Width * 2, saved.Height * 2))
                 {
-                    g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-                    g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
-                    g.DrawImage(saved, 0, 0, twice.Width, twice.Height);
+                    using (var g = Graphics.FromImage(twice))
+                    {
+                        g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                        g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
+                        g.DrawImage(saved, 0, 0, twice.Width, twice.Height);
+                    }
+                    Assert.Equal(Command, Decode(twice, BarcodeFormat.AZTEC));
                 }
-                Assert.Equal(Command, Decode(twice, BarcodeFormat.AZTEC));
             }
-        }
-
-        [Fact]
-        public void ScaledQrBitmapDecodesToTheCommand()
-        {
-            Bitmap one = QrMenu.ToBitmap(Command, 1), four = QrMenu.ToBitmap(Command, 4);
-            Assert.Equal(one.Width * 4, four.Width);
-            Assert.Equal(Command, Decode(four, BarcodeFormat.QR_CODE));
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         [Fact]

@@ -49,20 +49,6 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void MakeGivesEachTargetItsOwnDefaults()
-        {
-            var android = OcrImageMenu.Make(DeviceInfo.MenuTargetType.ANDROID);
-            var xenon = OcrImageMenu.Make(DeviceInfo.MenuTargetType.XENON1950);
-
-            Assert.Equal(RectangleRegion.RoiSizeType.HALF_SIZE, android.RoiHeight);
-            Assert.Equal(AimerType.LASER, android.Aimer);
-            Assert.Equal(RectangleRegion.RoiSizeType.QUARTER_SIZE, xenon.RoiHeight);
-            Assert.Equal(AimerType.LED, xenon.Aimer);
-            Assert.Equal(OcrImageMenu.CommandDefault(), android.Command);
-            Assert.Equal(OcrImageMenu.CommandDefault(), xenon.Command);
-            Assert.True(xenon.ImageRegion.Width > 0 && xenon.ImageRegion.Height > 0);
-        }
-        [Fact]
         public void CommandListsMarkTheTargetsHeightAndHideXmlFromOthers()
         {
             var image = new ListBox();

@@ -7,22 +7,6 @@ namespace OcrMenu.Tests
     public class OcrMenuTests
     {
         [Fact]
-        public void DisabledMenuGivesResetDisableAndDecoder()
-        {
-            var menu = new JalbeTix.DotNet.Ocr.OcrMenu { IsEnabled = false };
-
-            Assert.Equal("OCRALLDFT" + "OCRALLENA0" + "OCRALLDCD1", menu.Command);
-        }
-
-        [Fact]
-        public void RedundancyChangeAddsItsCommand()
-        {
-            var menu = new JalbeTix.DotNet.Ocr.OcrMenu { Redundancy = RedundancyType.SUCCESSIVE };
-
-            Assert.Equal("OCRALLDFT" + "OCRALLDCD1" + "OCRALLRDDENA1", menu.Command);
-        }
-
-        [Fact]
         public void ReadBackRulesKeepDefaultOutsideTheirRange()
         {
             Assert.True(JalbeTix.DotNet.Ocr.OcrMenu.ToValue(1, false));

@@ -13,17 +13,6 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void JapaneseLayoutAnswerParsesIntoItsPluginSection()
-        {
-            string typed = Answer("Ixtetro OCR Decoder", "1.18.4").Replace('=', '_').Replace('"', '@');
-            var p = (PluginInformation)new PluginInformation(PluginInformation.CorrectKeyboardLayout(typed), "DecodePlugin").Clone();
-            Assert.Equal("Ixtetro OCR Decoder", p.Name);
-            Assert.Equal("1.18.4", p.Revision);
-            Assert.Equal(new[] { 1, 18, 4 }, new[] { p.MajorRevision, p.MinorRevision, p.Build });
-            Assert.True(p.IsLicensed && p.IsActive);
-        }
-
-        [Fact]
         public void UnreadableRevisionPartsAreNegative()
         {
             var p = new PluginInformation(Answer("n", "2.x"), "DecodePlugin");

@@ -28,22 +28,6 @@ namespace OcrMenu.Tests
             Assert.Equal("Software version information is not available.", e.Message);
         }
 
-        [Fact]
-        public void ScreensLayOutEveryControlInsideWithoutOverlap()
-        {
-            var names = new[] { "Kept", "Scan" };
-            var target = DeviceInfo.MenuTargetType.XENON1950;
-            var roi = RectangleRegion.RoiSizeType.QUARTER_SIZE;
-            foreach (var form in new Form[] { new Form1(), new FormOcrCommand(true, false, true, roi, target), new FormOcrSetting(true, false, true, roi, target),
-                new FormAztecMenu("OCRALLDFT"), new FormBuiltinComand(), new FormOcrInformation(true), new FormOptionAll(), new FormFavoriteAdd(names), new FormFavoriteEdit(names) })
-            {
-                using (form)
-                {
-                    AssertLaidOut(form);
-                }
-            }
-        }
-
         [Theory]
         [InlineData("en", "OCR Command", "OCR Setting")]
         [InlineData("ja", "OCRコマンド", "OCR設定")]
@@ -69,6 +53,26 @@ namespace OcrMenu.Tests
             }
         }
 
+        [Theory]
+        [InlineData("en", "Expiration")]
+        [InlineData("ja", "賞味期限")]
+        public void ScreenTakesItsCaptionsFromTheResourcesOfTheUILanguage(string language, string expiration)
+        {
+            var uiCulture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(language);
+            try
+            {
+                using (var form = new FormOcrCommand(false, false, true, RectangleRegion.RoiSizeType.QUARTER_SIZE, DeviceInfo.MenuTargetType.XENON1950))
+                {
+                    Assert.Equal(expiration, TextOf(form, "mTabPageExpiration"));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+            }
+        }
+
         private class LoadedForm1 : Form1
         {
             public void RaiseLoad()
@@ -80,30 +84,6 @@ namespace OcrMenu.Tests
         private static string TextOf(Control parent, string name)
         {
             return parent.Controls.Find(name, true)[0].Text;
-        }
-
-        // Visible is false for every control of a form not shown, so all controls are checked.
-        private static void AssertLaidOut(Control parent)
-        {
-            var inside = parent.ClientRectangle;
-            var path = parent.FindForm().Name + "/" + parent.Name;
-            foreach (Control c in parent.Controls)
-            {
-                Assert.False(c.Width <= 0 || c.Height <= 0, path + "/" + c.Name + " has no size");
-                Assert.True(inside.Contains(c.Bounds), path + "/" + c.Name + " " + c.Bounds + " lies outside " + inside);
-                if (c is ButtonBase || c is Label || c is GroupBox || c is TabPage)
-                {
-                    Assert.False(string.IsNullOrEmpty(c.Text), path + "/" + c.Name + " has no text");
-                }
-                foreach (Control other in parent.Controls)
-                {
-                    Assert.False(c != other && !(parent is TabControl) && c.Bounds.IntersectsWith(other.Bounds), path + ": " + c.Name + " overlaps " + other.Name);
-                }
-                if (c is GroupBox || c is TabControl || c is TabPage)
-                {
-                    AssertLaidOut(c);
-                }
-            }
         }
     }
 }

@@ -9,16 +9,17 @@ namespace OcrMenu.Tests
 {
     public class SettingTests
     {
-        static string Sections(OcrSetting s)
+        static string Sections(OcrWedgeSetting s)
         {
             return s.Menu.Command + s.Expiration.Command + s.Voucher.Command + s.Generic.Command + s.Rows.Command
-                + s.MyNumber.Command + s.Mrz.Command + s.Group.Command + s.ImageMenu.Command + s.DebugMenu.Command;
+                + s.MyNumber.Command + s.Mrz.Command + s.Group.Command + s.ImageMenu.Command + s.DebugMenu.Command
+                + s.Barcode.Command + s.Wedge.Command + s.DataFormat.Command;
         }
 
         [Fact]
         public void SettingChangedInEverySectionLoadsBackEqual()
         {
-            var setting = new OcrSetting { Name = "mine", IsEnglish = true };
+            var setting = new OcrWedgeSetting { Name = "mine", IsEnglish = true };
             setting.Menu.Decoder = DecoderType.OCR_PASSPORT;
             setting.Expiration.InputFormat = ExpirationInputFormatType.EUROPEAN;
             setting.Voucher.IsEnabledVariableLength = false;
@@ -33,18 +34,24 @@ namespace OcrMenu.Tests
             setting.ImageMenu.IsEnabledAimerHit = true;
             setting.ImageMenu.ScanInRoi = ScanInRoiType.WHOLE;
             setting.DebugMenu.IsEnabledHeader = true;
+            setting.Barcode.IsEnabledQr = false;
+            setting.Wedge.ScanKey = ScanKeyType.LEFT_OCR_RIGHT_BARCODE;
+            setting.DataFormat.Suffix = "\r\x02";
             string file = Path.GetTempFileName();
             try
             {
                 setting.Save(file);
-                OcrSetting loaded;
-                OcrSetting.Load(out loaded, file);
+                OcrWedgeSetting loaded;
+                OcrWedgeSetting.Load(out loaded, file);
 
                 Assert.Equal(Sections(setting), Sections(loaded));
                 Assert.Equal(new[] { "dnd" }, loaded.Rows.Format);
                 Assert.Equal("mine", loaded.Name);
                 Assert.True(loaded.IsEnglish);
                 Assert.Equal(RectangleRegion.RoiSizeType.QUARTER_SIZE, loaded.ImageMenu.ImageRegion.RoiHeightType);
+                Assert.Equal("\r\x02", loaded.DataFormat.Suffix);
+                File.Delete(file);
+                Assert.Throws<FileNotFoundException>(() => OcrWedgeSetting.Load(out loaded, file));
             }
             finally
             {
@@ -60,7 +67,7 @@ namespace OcrMenu.Tests
                 + "<OCRVCH cm_@FMTENA@>1</OCRVCH><OCRVCH cm_@THR@>7</OCRVCH><OCRGEN cm_@THR@>2</OCRGEN>"
                 + "<OCRDBG cm_@MNUMOD@>0</OCRDBG><OCRDBG cm_@DCDINF@>1</OCRDBG><OCRIMG cm_@AIMHIT@>1</OCRIMG>"
                 + "<OCRIMG cm_@ROIHRZ@>1</OCRIMG><OCRROW cm_@THR@>4</OCRROW><OCRMYN cm_@THR@>6</OCRMYN>"
-                + "<OCRMRZ cm_@OPT@>1</OCRMRZ><OCRMRZ cm_@XYZ@>9</OCRMRZ>\r\n";
+                + "<OCRROW cm_@ALG@>4</OCRROW><OCRMYN cm_@CKDENA@>1</OCRMYN><OCRMRZ cm_@OPT@>1</OCRMRZ><OCRMRZ cm_@XYZ@>9</OCRMRZ>\r\n";
             var xml = new OcrMenuXml(OcrMenuXml.Trim(OcrMenuXml.CorrectKeyboardLayout(received)));
 
             OcrSetting setting = xml.Setting(1, 18, 4);
@@ -76,7 +83,9 @@ namespace OcrMenu.Tests
             Assert.Equal(AimerType.LED, setting.ImageMenu.Aimer);
             Assert.Equal(RectangleRegion.RoiSizeType.HALF_SIZE, setting.ImageMenu.RoiWidth);
             Assert.Equal(4, setting.Rows.Threshold);
+            Assert.Equal(AlgorithmType.SVM_PLUS, setting.Rows.Algorithm);
             Assert.Equal(6, setting.MyNumber.Threshold);
+            Assert.Equal(CheckDigitType.VALIDATE_NOT_TRANSMIT, setting.MyNumber.CheckDigit);
             Assert.Equal(OcrMrz.OutputFormatType.CSV, setting.Mrz.OutputFormat);
             Assert.True(setting.Mrz.IsEnabledCheckDigit);
             MenuItem unknown = Assert.Single(xml.MenuItemMissingInTool);

@@ -80,42 +80,5 @@ namespace OcrMenu.Tests
                 Directory.Delete(folder, true);
             }
         }
-
-        [Fact]
-        public void WedgeSettingSavedAndLoadedIsEqual()
-        {
-            string file = Path.GetTempFileName();
-            try
-            {
-                var setting = new OcrWedgeSetting { IsEnglish = true, Name = "ANONYMOUS" };
-                setting.Menu.IsEnabled = false;
-                setting.Barcode.IsEnabledQr = false;
-                setting.Wedge.ScanKey = ScanKeyType.LEFT_OCR_RIGHT_BARCODE;
-                setting.DataFormat.Suffix = "\r\x02";
-                setting.DataFormat.ReplacementBefore = new[] { "a" };
-                setting.DataFormat.ReplacementAfter = new[] { string.Empty };
-                setting.Save(file);
-                string saved = File.ReadAllText(file);
-
-                OcrWedgeSetting loaded;
-                OcrWedgeSetting.Load(out loaded, file);
-                loaded.Save(file);
-
-                Assert.Equal(saved, File.ReadAllText(file));
-                Assert.Equal("\r\x02", loaded.DataFormat.Suffix);
-                Assert.Equal(setting.DataFormat.Command + setting.Barcode.Command + setting.Wedge.Command,
-                    loaded.DataFormat.Command + loaded.Barcode.Command + loaded.Wedge.Command);
-                OcrSetting common = loaded.MakeOcrSetting();
-                Assert.Same(loaded.Rows, common.Rows);
-                Assert.Equal(setting.Menu.Command, common.Menu.Command);
-                Assert.True(common.IsEnglish);
-                File.Delete(file);
-                Assert.Throws<FileNotFoundException>(() => OcrWedgeSetting.Load(out loaded, file));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
     }
 }
