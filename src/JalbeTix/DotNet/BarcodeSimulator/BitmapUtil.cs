@@ -74,16 +74,21 @@ namespace JalbeTix.DotNet.BarcodeSimulator
         /// </summary>
         public static Image LoadAsFormat32bppArgb(string fileName)
         {
-            System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            Bitmap bmpOrg = (Bitmap)Image.FromStream(fs);
-            Rectangle r = new Rectangle(0, 0, bmpOrg.Width, bmpOrg.Height);
-            Bitmap bmpDst = new Bitmap(bmpOrg.Width, bmpOrg.Height);
-            Graphics g = Graphics.FromImage(bmpDst);
-            // The image is read again from the file here; the decoded stream image only supplies
-            // the size.
-            g.DrawImage(System.Drawing.Image.FromFile(fileName), r);
+            using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            using (Bitmap bmpOrg = (Bitmap)Image.FromStream(fs))
+            {
+                Rectangle r = new Rectangle(0, 0, bmpOrg.Width, bmpOrg.Height);
+                Bitmap bmpDst = new Bitmap(bmpOrg.Width, bmpOrg.Height);
+                Graphics g = Graphics.FromImage(bmpDst);
+                // The image is read again from the file here; the decoded stream image only supplies
+                // the size.
+                using (Image imgFile = System.Drawing.Image.FromFile(fileName))
+                {
+                    g.DrawImage(imgFile, r);
+                }
 
-            return bmpDst;
+                return bmpDst;
+            }
         }
 
         /// <summary>
@@ -178,6 +183,8 @@ namespace JalbeTix.DotNet.BarcodeSimulator
             {
                 // Errors are shown to the user rather than thrown, so the caller sees only a null
                 // result.
+                mFileName = null;
+                mBitmap = null;
                 MessageBox.Show(exception.Message);
             }
 
@@ -245,8 +252,8 @@ namespace JalbeTix.DotNet.BarcodeSimulator
                             // Plain average of the three colour bytes; e.g. 30, 60, 90 gives 60.
                             int gray = (bufferColor[pos + 0] + bufferColor[pos + 1] + bufferColor[pos + 2]) / 3;
 
-                            // Alpha byte takes the blue value of the source pixel.
-                            bufferTarget[pos + 3] = bufferColor[pos + 0];
+                            // Alpha byte takes the alpha value of the source pixel.
+                            bufferTarget[pos + 3] = bufferColor[pos + 3];
                             bufferTarget[pos + 2] = (byte)gray;
                             bufferTarget[pos + 1] = (byte)gray;
                             bufferTarget[pos + 0] = (byte)gray;
@@ -308,7 +315,7 @@ namespace JalbeTix.DotNet.BarcodeSimulator
             }
             bmp8bppIndexed.Palette = palette;
 
-            Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
+            Rectangle rect = new Rectangle(0, 0, bmp8bppIndexed.Width, bmp8bppIndexed.Height);
             BitmapData bitmapData = bmp8bppIndexed.LockBits(rect, ImageLockMode.ReadWrite, bmp8bppIndexed.PixelFormat);
             byte* scan0 = (byte*)bitmapData.Scan0.ToPointer();
             int[] rgbColor = new int[3];
