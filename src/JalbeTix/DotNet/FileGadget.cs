@@ -177,8 +177,9 @@ namespace JalbeTix.DotNet
     
     private static bool IsSystemDirectory( string directory )
     {
-      // Checks the whole string, so only a path that itself starts with '.' counts.
-      return ( directory.IndexOf( "." ) == 0 );
+      // Checks only the last path segment, so a folder whose own name starts with '.' counts.
+      var name = Path.GetFileName( directory );
+      return ( name.IndexOf( "." ) == 0 ) && ( name != "." ) && ( name != ".." );
     }
     
     private static string ConvertEncoding(string src, Encoding destEnc)
