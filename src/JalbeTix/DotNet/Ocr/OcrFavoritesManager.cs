@@ -12,6 +12,7 @@ namespace JalbeTix.DotNet.Ocr
         {
             mMenuItem = menuItem;
             mFolderName = folderName;
+            mFileName = fileName;
             // Counted before any favourite is added, so entries below this index are the menu's
             // own items and the removal loop never touches them.
             mDefaultMenuItems = menuItem.DropDownItems.Count;
@@ -91,7 +92,7 @@ namespace JalbeTix.DotNet.Ocr
             }
             mMenuItem.DropDownItems[mMenuItem.DropDownItems.Count - 1].Click += eventHandler;
             // The list is saved after each add so the settings file matches the menu.
-            mOcrFavorites.Save(Path.Combine(folderName, OcrFavorites.FileName));
+            mOcrFavorites.Save(Path.Combine(folderName, mFileName));
         }
         private void Remove(string favoriteName, string folderName)
         {
@@ -117,7 +118,7 @@ namespace JalbeTix.DotNet.Ocr
             // read from that entry; the name is bare, so it is looked for in folderName.
             File.Delete(Path.Combine(folderName, mOcrFavorites.Favorite[index].FileName));
             mOcrFavorites.RemoveAt(index);
-            mOcrFavorites.Save(Path.Combine(folderName, OcrFavorites.FileName));
+            mOcrFavorites.Save(Path.Combine(folderName, mFileName));
         }
         private string FileName(string favoriteName)
         {
@@ -161,5 +162,6 @@ namespace JalbeTix.DotNet.Ocr
         private int mDefaultMenuItems;
         private Image mIcon;
         private string mFolderName;
+        private string mFileName;
     }
 }
