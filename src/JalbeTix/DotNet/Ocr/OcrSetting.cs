@@ -268,9 +268,9 @@ namespace JalbeTix.DotNet.Ocr
             }
 
             var serializer = new System.Xml.Serialization.XmlSerializer(typeof(OcrSetting));
-            // FileMode.Open opens with read/write access by default, so a read-only settings file
-            // fails here even though it is only read.
-            using (var stream = new System.IO.FileStream(filePath, System.IO.FileMode.Open))
+            // The file is opened with read access only, so a read-only settings file can still be
+            // loaded.
+            using (var stream = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
                 // XmlSerializer builds the object through the public parameterless constructor and
                 // then sets public read/write properties; any sub-setting absent from the XML
