@@ -519,7 +519,17 @@ namespace JalbeTix.DotNet.Ocr
 
             public override int GetHashCode()
             {
-                return mEnabledChars.GetHashCode() + mEnabledSeparators.GetHashCode() + mLengthMin.GetHashCode() + mLengthMax.GetHashCode() + mQuietZoneLeft.GetHashCode() + mQuietZoneRight.GetHashCode();
+                return GetHashCodeStringArray(mEnabledChars) + GetHashCodeStringArray(mEnabledSeparators) + mLengthMin.GetHashCode() + mLengthMax.GetHashCode() + mQuietZoneLeft.GetHashCode() + mQuietZoneRight.GetHashCode();
+            }
+
+            private static int GetHashCodeStringArray(String[] strArray)
+            {
+                int hash = strArray.Length;
+                for (int index = 0; index < strArray.Length; index++)
+                {
+                    hash = hash * 31 + ((null == strArray[index]) ? 0 : StringComparer.CurrentCulture.GetHashCode(strArray[index]));
+                }
+                return hash;
             }
 
             /// <summary>
