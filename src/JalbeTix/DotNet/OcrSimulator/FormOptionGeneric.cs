@@ -10,6 +10,7 @@ namespace JalbeTix.DotNet.OcrSimulator
         private OcrGeneric mOcrGeneric;
         private OcrGeneric mOcrGenericTemp;
         private bool mIsEnglish;
+        private bool mIsReadingFormatType;
 
         public FormOptionGeneric(bool isEnglish)
         {
@@ -320,10 +321,12 @@ namespace JalbeTix.DotNet.OcrSimulator
             ReadInputDirection(ocrGeneric);
             ReadVideoMode(ocrGeneric);
             ReadQuietZone(ocrGeneric);
-            // Setting these Checked values can raise mRadioButtonInputFormat_CheckedChanged. That
-            // handler runs WriteFormatType on mOcrGenericTemp and so clears its formats before
-            // ReadFormat lists them.
+            // Setting these Checked values can raise mRadioButtonInputFormat_CheckedChanged. While
+            // mIsReadingFormatType is set, that handler only updates the buttons and leaves the
+            // formats in mOcrGenericTemp for ReadFormat to list.
+            mIsReadingFormatType = true;
             ReadFormatType(ocrGeneric);
+            mIsReadingFormatType = false;
             ReadFormat(ocrGeneric);
             ReadThreshold(ocrGeneric);
 
@@ -455,10 +458,11 @@ namespace JalbeTix.DotNet.OcrSimulator
                 // Reached only if every Write step succeeded. On an exception, mOcrGeneric keeps
                 // its previous object.
                 mOcrGeneric = (OcrGeneric)mOcrGenericTemp.Clone();
-                this.Close();
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception exc)
             {
+                // The dialog stays open so the user can correct the input.
                 MessageBox.Show(exc.Message);
             }
         }
@@ -476,6 +480,7 @@ namespace JalbeTix.DotNet.OcrSimulator
         private void mRadioButtonInputFormat_CheckedChanged(object sender, EventArgs e)
         {
             this.EnableButtonsSetClear(this.IsChangeableFormat());
+            if (mIsReadingFormatType) return;
             // Writing the type clears the formats in mOcrGenericTemp, so ReadFormat below empties
             // the list. Switching format type discards the formats entered so far.
             WriteFormatType(mOcrGenericTemp);
@@ -925,7 +930,6 @@ namespace JalbeTix.DotNet.OcrSimulator
             // 
             // mButtonOk
             // 
-            this.mButtonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.mButtonOk.Location = new System.Drawing.Point(510, 468);
             this.mButtonOk.Name = "mButtonOk";
             this.mButtonOk.Size = new System.Drawing.Size(70, 19);
