@@ -798,11 +798,12 @@ namespace JalbeTix.DotNet.OcrSimulator
                 // copy. mOcrRows is replaced only when every write succeeded.
                 FromForm(this.mOcrRowsTemp);
                 this.mOcrRows = this.mOcrRowsTemp.Clone() as OcrRows;
-                Close();
+                DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                // Shows the message WriteFormat threw, so the reason reaches the user.
+                // Shows the message WriteFormat threw, so the reason reaches the user. The dialog
+                // stays open so the user can correct the input.
                 MessageBox.Show(ex.Message);
             }
         }
@@ -1016,7 +1017,6 @@ namespace JalbeTix.DotNet.OcrSimulator
             // mButtonOk
             //
             resources.ApplyResources(this.mButtonOk, "mButtonOk");
-            this.mButtonOk.DialogResult = DialogResult.OK;
             this.mButtonOk.Name = "mButtonOk";
             this.mButtonOk.UseVisualStyleBackColor = true;
             this.mButtonOk.Click += new EventHandler(this.mButtonOk_Click);
