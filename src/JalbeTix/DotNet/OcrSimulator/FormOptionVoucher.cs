@@ -716,10 +716,11 @@ namespace JalbeTix.DotNet.OcrSimulator
                 // A fresh clone is stored, so mOcrVoucher and the working copy are separate
                 // objects.
                 mOcrVoucher = (OcrVoucher)mOcrVoucherTemp.Clone();
-                Close();
+                DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
+                // The dialog stays open so the user can correct the input.
                 MessageBox.Show(ex.Message);
             }
         }
@@ -946,7 +947,6 @@ namespace JalbeTix.DotNet.OcrSimulator
             // mButtonOk
             // 
             resources.ApplyResources(this.mButtonOk, "mButtonOk");
-            this.mButtonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.mButtonOk.Name = "mButtonOk";
             this.mButtonOk.UseVisualStyleBackColor = true;
             this.mButtonOk.Click += new System.EventHandler(this.mButtonOk_Click);
