@@ -332,7 +332,8 @@ namespace JalbeTix.DotNet.OcrSimulator
             mToolTipMessage = MakeToolTip();
             mToolTipMessage.SetToolTip(mButtonControlAlphabetLower, mIsEnglish ? "Lower case alphabets are supported only for OCR-B. Set the algorithm kNN." : "小英字の読み取りは、OCR-Bのみ対応しています。アルゴリズムはKNNを選択してください。");
 
-            mButtons = GenerateButtons(OcrFormatStatic.GetCharactersForVoucher(true), OcrFormatStatic.GetCharactersForVoucher(true), 10, 10, 20, mSplitContainerUpper.Panel2, new EventHandler(MatrixButtonClick));
+            String[] buttonChars = mIsDigitOnly ? OcrFormat.Digits : OcrFormatStatic.GetCharactersForVoucher(true);
+            mButtons = GenerateButtons(buttonChars, buttonChars, 10, 10, 20, mSplitContainerUpper.Panel2, new EventHandler(MatrixButtonClick));
 
             FormBorderStyle = FormBorderStyle.FixedSingle;
             // Equal minimum and maximum sizes lock the dialog at its loaded size, after the
