@@ -213,6 +213,12 @@ namespace OcrMenu.Tests
             using (var form = Setting(Xenon1900))
             {
                 Drive(() => Click(form, "mButtonOcrOption_Click"),
+                    // Fixed length with no format is refused, and the dialog stays open to mend it.
+                    On<FormOptionVoucher>(d =>
+                    {
+                        Get<RadioButton>(d, "mRadioButtonFixedLength").Checked = true;
+                        Ok(d);
+                    }),
                     On<FormOptionVoucher>(d =>
                     {
                         Get<RadioButton>(d, "mRadioButtonVariableLengthFormat").Checked = true;
@@ -243,11 +249,19 @@ namespace OcrMenu.Tests
             {
                 // Off the company PC the list is Expiration, Generic, Multiple Rows, ...
                 Get<ListBox>(form, "mListBoxOcrCategory").SelectedIndex = 2;
-                Drive(() => Click(form, "mButtonOcrOption_Click"), On<FormOptionRows>(d =>
-                {
-                    Get<NumericUpDown>(d, "mNumericUpDownThreshold").Value = 2;
-                    Ok(d);
-                }));
+                Drive(() => Click(form, "mButtonOcrOption_Click"),
+                    // Fixed length with no format is refused, and the dialog stays open to mend it.
+                    On<FormOptionRows>(d =>
+                    {
+                        Get<RadioButton>(d, "mRadioButtonFixedLength").Checked = true;
+                        Get<NumericUpDown>(d, "mNumericUpDownThreshold").Value = 2;
+                        Ok(d);
+                    }),
+                    On<FormOptionRows>(d =>
+                    {
+                        Get<RadioButton>(d, "mRadioButtonVariableLength").Checked = true;
+                        Ok(d);
+                    }));
 
                 Assert.EndsWith(OcrRows.CommandThreshold(2), Text(form));
                 form.Close();
