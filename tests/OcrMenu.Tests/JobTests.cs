@@ -25,7 +25,7 @@ namespace OcrMenu.Tests
 
         #region FormOcrCommand, FormVoucherFormat, FormBuiltinComand
         [Fact]
-        public void VoucherFormatTypedWithTheButtonsIsAppended() // J11, J59
+        public void VoucherFormatTypedWithTheButtonsIsAppended()
         {
             using (var form = new FormOcrCommand(false, true, true, RectangleRegion.RoiSizeType.QUARTER_SIZE, DeviceInfo.MenuTargetType.XENON1950))
             {
@@ -47,7 +47,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void ClearEmptiesTheCommandAndTheFormatLists() // J14
+        public void ClearEmptiesTheCommandAndTheFormatLists()
         {
             using (var form = new FormOcrCommand(false, true, true, RectangleRegion.RoiSizeType.QUARTER_SIZE, DeviceInfo.MenuTargetType.XENON1950))
             {
@@ -69,7 +69,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void BuiltinCommandsAreJoinedWithSemicolonsAndCleared() // J64, J65
+        public void BuiltinCommandsAreJoinedWithSemicolonsAndCleared()
         {
             using (var form = new FormBuiltinComand())
             {
@@ -92,7 +92,7 @@ namespace OcrMenu.Tests
 
         #region FormOcrSetting
         [Fact]
-        public void AllDefaultResetsAChangedSetting() // J24
+        public void AllDefaultResetsAChangedSetting()
         {
             using (var form = Setting(Xenon1900))
             {
@@ -109,7 +109,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void RedundancyChosenInItsDialogReachesTheCommand() // J25, J54
+        public void RedundancyChosenInItsDialogReachesTheCommand()
         {
             using (var form = Setting(Xenon1900))
             {
@@ -126,7 +126,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void SettingSavedToAFileComesBackWhenOpened() // J27, J28
+        public void SettingSavedToAFileComesBackWhenOpened()
         {
             string file = System.IO.Path.GetTempFileName();
             try
@@ -152,7 +152,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void FavouriteIsSavedLoadedAndDeletedThroughTheMenu() // J30, J31, J32, J62, J63
+        public void FavouriteIsSavedLoadedAndDeletedThroughTheMenu()
         {
             string name = "test " + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var form = Setting(Xenon1900))
@@ -184,7 +184,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void CharGroupAddedInTheDialogsReachesTheCommand() // J21, J51, J52
+        public void CharGroupAddedInTheDialogsReachesTheCommand()
         {
             using (var form = Setting(Xenon1900))
             {
@@ -208,7 +208,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void GenericOptionsWithAVariableLengthFormatReachTheCommand() // J19, J43, J45, J58
+        public void GenericOptionsWithAVariableLengthFormatReachTheCommand()
         {
             using (var form = Setting(Xenon1900))
             {
@@ -243,7 +243,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void RowsOptionChangedInItsDialogReachesTheCommand() // J47
+        public void RowsOptionChangedInItsDialogReachesTheCommand()
         {
             using (var form = Setting(Xenon1900))
             {
@@ -269,7 +269,7 @@ namespace OcrMenu.Tests
         }
 
         [Fact]
-        public void WedgeChoiceAndPrefixFromTheKeypadReachTheCommand() // J33, J55, J35, J57
+        public void WedgeChoiceAndPrefixFromTheKeypadReachTheCommand()
         {
             using (var form = Setting(Wedge))
             {
