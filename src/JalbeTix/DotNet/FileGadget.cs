@@ -26,8 +26,7 @@ namespace JalbeTix.DotNet
         return;
       }
 
-      var file = Directory.GetFiles( folder, searchPattern );
-      files.AddRange( file );
+      files.AddRange( Directory.GetFiles( folder, searchPattern ) );
       
       if( isEnabledSubdirectory )
       {

@@ -28,13 +28,13 @@ namespace JalbeTix.DotNet
 		/// Only the QR type selects the QR generator; every other menu code type produces an Aztec
 		/// bitmap.
 		/// </summary>
-		private Bitmap ToBitmap(string command, int n)
+		private Bitmap ToBitmap(string command, int scale)
 		{
 			if (DeviceInfo.MenuCodeType.QR == mMenuCode)
 			{
-				return QrMenu.ToBitmap(command, n);
+				return QrMenu.ToBitmap(command, scale);
 			}
-			return AztecMenu.ToBitmap(command, n);
+			return AztecMenu.ToBitmap(command, scale);
 		}
 
 		private void mButtonSave_Click(object sender, EventArgs e)
@@ -95,8 +95,7 @@ namespace JalbeTix.DotNet
 			// Only this copy goes to the clipboard, which keeps it until it takes other data
 			// (Mono hands the image over only when another program asks for it); mAztecMenu
 			// stays with the form.
-			Bitmap d = new Bitmap(mAztecMenu);
-			Clipboard.SetImage(d);
+			Clipboard.SetImage(new Bitmap(mAztecMenu));
 		}
 
 		private void FormAztecMenu_Load(object sender, EventArgs e)
@@ -119,8 +118,7 @@ namespace JalbeTix.DotNet
 				this.Close();
 				return;
 			}
-			int n = 4;
-			mPictureBoxAztecMenu.Image = ToBitmap(mMenu, n);
+			mPictureBoxAztecMenu.Image = ToBitmap(mMenu, 4);
             mRichTextBoxAztecMenu.Text = mMenu;
 			// Size is locked to the designer layout once loading succeeds.
 			FormBorderStyle = FormBorderStyle.FixedSingle;

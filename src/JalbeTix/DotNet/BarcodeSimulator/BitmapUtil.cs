@@ -426,7 +426,7 @@ namespace JalbeTix.DotNet.BarcodeSimulator
 
                     // Eight pixels share a byte; pixel i is in byte i / 8, with bit 7 for the
                     // leftmost pixel.
-                    resultBytePos = ((byte*)(resultBuffer + j * strideAbs)) + (i / 8);
+                    resultBytePos = (resultBuffer + j * strideAbs) + (i / 8);
                     mask = (byte)(128 >> (int)(i % 8));
 
                     // Return the mask, from 0x80 (binary 10000000) to 0x01 (binary 00000001).

@@ -208,11 +208,11 @@ namespace JalbeTix.DotNet.Ocr
         // List box item
         private static bool IsEnabledHighLight(int index)
         {
-            // These indices (Xenon1950, Android) are the ones drawn bold, despite the array name.
-            var disableds = new int[] { 0, 1 };
-            for (int i = 0; i < disableds.Length; i++)
+            // These indices (Xenon1950, Android) are the ones drawn bold.
+            var highlightedIndexes = new int[] { 0, 1 };
+            for (int i = 0; i < highlightedIndexes.Length; i++)
             {
-                if (index == disableds[i])
+                if (index == highlightedIndexes[i])
                 {
                     return true;
                 }

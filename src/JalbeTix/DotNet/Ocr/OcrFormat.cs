@@ -214,8 +214,7 @@ namespace JalbeTix.DotNet.Ocr
 			byte[] dataWithTerminator = new byte[data.Length + 1];
 			Array.Copy(data, dataWithTerminator, data.Length);
 			dataWithTerminator[dataWithTerminator.Length - 1] = (byte)0x00;
-			data = dataWithTerminator;
-			return data;
+			return dataWithTerminator;
 		}
 		
 		public static string ToHex(string str, Encoding encoding)

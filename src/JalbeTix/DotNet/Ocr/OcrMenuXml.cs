@@ -164,7 +164,7 @@ namespace JalbeTix.DotNet.Ocr
             bool isEnabledObsoleteMenuMode = IsOnlyObsoleteMenu(majorRevision, minorRevision, buildRevision) ||
                                              IsEnabledObsoleteMenu();
 
-            OcrSetting setting = new OcrSetting
+            return new OcrSetting
             {
                 Menu = ToOcrMenu(mAll, isEnabledObsoleteMenuMode),
                 Expiration = ToOcrExpiration(mExpiration, isEnabledObsoleteMenuMode),
@@ -176,8 +176,6 @@ namespace JalbeTix.DotNet.Ocr
                 MyNumber = ToOcrMyNumber(mMyNumber),
                 Mrz = ToOcrMrz(mMrz)
             };
-
-            return setting;
         }
 
         private static OcrMenu ToOcrMenu(OcrMenu.Items menu, bool isEnabledObsoleteMenuMode)

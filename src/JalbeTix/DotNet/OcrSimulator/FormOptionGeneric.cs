@@ -249,8 +249,8 @@ namespace JalbeTix.DotNet.OcrSimulator
                 {
                     // The list shows OcrFormat.Space as OcrFormat.Hat. Swap it back before
                     // hex-encoding so the stored format matches what ReadFormat decodes.
-                    string hex = OcrFormat.SubstituteChar(item, OcrFormat.Hat, OcrFormat.Space);
-                    ocrGeneric.SetFormat(OcrFormat.ToHexString(hex));
+                    string format = OcrFormat.SubstituteChar(item, OcrFormat.Hat, OcrFormat.Space);
+                    ocrGeneric.SetFormat(OcrFormat.ToHexString(format));
                 }
             }
         }

@@ -131,8 +131,8 @@ namespace JalbeTix.DotNet.OcrSimulator
             // their digit and every tenth prints "|", so 50 positions give "123456789|" five
             // times. With the fixed-width font, pattern characters on the next row sit under their
             // column.
-            const int MinimumLength = 50;
-            for (int i = 1; i <= MinimumLength; i++)
+            const int RulerLength = 50;
+            for (int i = 1; i <= RulerLength; i++)
             {
                 int j = i % 10;
                 if (0 == j)
@@ -145,8 +145,8 @@ namespace JalbeTix.DotNet.OcrSimulator
                 }
             }
 
-            const int LineCount = 3;
-            for (int i = 0; i < LineCount; i++)
+            const int PadLength = 3;
+            for (int i = 0; i < PadLength; i++)
             {
                 AddToTextBoxImple("<", Color.Gray, false);
             }
@@ -443,7 +443,7 @@ namespace JalbeTix.DotNet.OcrSimulator
             {
                 // The list position is the group number, because the Group setter adds items in
                 // element order.
-                String text = OcrFormatStatic.ToCharGroup((Int32)mListBoxCharGroup.SelectedIndex);
+                String text = OcrFormatStatic.ToCharGroup(mListBoxCharGroup.SelectedIndex);
                 // The check runs on a copy so a rejected group leaves mStrings untouched.
                 // AddToTextBox then checks again before recording.
                 String[] strings = ArrayGadget.MakeCopy(mStrings);
