@@ -236,7 +236,7 @@ namespace OcrMenu.Tests
                     On<FormOptionVoucher>(Ok));
 
                 var element = new OcrVariableLength.Element("VL", new[] { "0" }, new string[0], 3, 50, true);
-                                Assert.Contains(OcrVoucher.CommandThreshold(3), Text(form));
+                Assert.Contains(OcrVoucher.CommandThreshold(3), Text(form));
                 Assert.Contains(OcrVariableLength.CommandAdd(OcrVoucher.TagVariableLength(), new[] { element }), Text(form));
                 form.Close();
             }

@@ -58,19 +58,19 @@ namespace JalbeTix.DotNet.Ocr {
       t.SetToolTip(control, caption);
     }
     private void FormOptionDebug_Load(object sender, EventArgs e) {
-      bool i = mIsEnglish;
-      this.Text = (i) ? "Option of Debug" : "デバッグのオプション";
+      bool isEn = mIsEnglish;
+      this.Text = (isEn) ? "Option of Debug" : "デバッグのオプション";
       SetToolTip(mToolTipAdditionalNon, mRadioButtonAdditionalNon,
-  (i)
+  (isEn)
     ? "Output only the data."
     : "結果のみ出力します。"
       );
 
-      mGroupBoxAdditionalInformation.Text = (i) ? "Additional Information" : "デコード情報";
-      mRadioButtonAdditionalNon.Text = (i) ? "Non" : "無し";
-      mRadioButtonAdditionalHeader.Text = (i) ? "Header" : "ヘッダー";
+      mGroupBoxAdditionalInformation.Text = (isEn) ? "Additional Information" : "デコード情報";
+      mRadioButtonAdditionalNon.Text = (isEn) ? "Non" : "無し";
+      mRadioButtonAdditionalHeader.Text = (isEn) ? "Header" : "ヘッダー";
       SetToolTip(mToolTipAdditionalHeader, mRadioButtonAdditionalHeader,
-  (i)
+  (isEn)
     ? "Attach the header prior to decoded result."
     : "デコード成功時にヘッダー情報を付けます。"
       );
@@ -78,43 +78,43 @@ namespace JalbeTix.DotNet.Ocr {
       // This only hides the button. If the stored settings already have error information, the
       // hidden button stays checked and OK keeps it.
       mRadioButtonAdditionalXml.Visible = mIsCompanyPc;
-      mRadioButtonAdditionalXml.Text = (i) ? "XML Format" : "XML形式(FFTのみ公開)";
+      mRadioButtonAdditionalXml.Text = (isEn) ? "XML Format" : "XML形式(FFTのみ公開)";
       SetToolTip(mToolTipAdditionalXml, mRadioButtonAdditionalXml,
-  (i)
+  (isEn)
     ? "Always output in XML format."
     : "エラー情報を毎回XML形式で出力します。このモードに設定すると、メニューコードを読めなくなりますので、" + Environment.NewLine +
       "あとの設定変更には、シリアルコマンドを使用してください。"
       );
 
-      mGroupBoxConfiguration.Text = (i) ? "Configuration" : "メニュー設定";
+      mGroupBoxConfiguration.Text = (isEn) ? "Configuration" : "メニュー設定";
       mGroupBoxConfiguration.Enabled = false;
-      mCheckBoxConfiguration.Text = (i) ? "Enabled" : "有効";
+      mCheckBoxConfiguration.Text = (isEn) ? "Enabled" : "有効";
       SetToolTip(mToolTipConfiguration, mGroupBoxConfiguration,
-  (i)
+  (isEn)
     ? "Output the menu setting once."
     : "メニュー設定を一度だけ出力します。"
       );
 
-      mGroupBoxEchoback.Text = (i) ? "Echo Back" : "エコーバック";
+      mGroupBoxEchoback.Text = (isEn) ? "Echo Back" : "エコーバック";
       mGroupBoxEchoback.Enabled = false;
-      mCheckBoxEchoback.Text = (i) ? "Enabled" : "有効";
+      mCheckBoxEchoback.Text = (isEn) ? "Enabled" : "有効";
       SetToolTip(mToolTipEchoback, mGroupBoxEchoback,
-  (i)
+  (isEn)
     ? "Echo back the command."
     : "プラグインが受け取ったメニューコマンドをエコーバックします。"
       );
 
-      mGroupBoxLicenseInformation.Text = (i) ? "License Information" : "ライセンス情報";
+      mGroupBoxLicenseInformation.Text = (isEn) ? "License Information" : "ライセンス情報";
       mGroupBoxLicenseInformation.Enabled = false;
-      mCheckBoxLicenseInfromation.Text = (i) ? "Enabled" : "有効";
+      mCheckBoxLicenseInfromation.Text = (isEn) ? "Enabled" : "有効";
       SetToolTip(mToolTipLicenseInformation, mGroupBoxLicenseInformation,
-  (i)
+  (isEn)
     ? "Output the license information once."
     : "ライセンス情報を一度だけ出力します。"
       );
 
-      mButtonOk.Text = (i) ? "OK" : "了解";
-      mButtonCancel.Text = (i) ? "Cancel" : "キャンセル";
+      mButtonOk.Text = (isEn) ? "OK" : "了解";
+      mButtonCancel.Text = (isEn) ? "Cancel" : "キャンセル";
 
       // Edits go to a copy so that Cancel, or closing the window, leaves mDebugMenu unchanged.
       // Only OK copies the edited values back.

@@ -328,8 +328,8 @@ namespace JalbeTix.DotNet.OcrSimulator
             {
                 // Formats are stored as hex strings. Each one is decoded into a wrapper so the
                 // list box can show and re-encode it.
-                var format2 = OcrFormat.ToFormatFromHexString(str);
-                FormatWrapper formatWrapper = new FormatWrapper(format2);
+                var format = OcrFormat.ToFormatFromHexString(str);
+                FormatWrapper formatWrapper = new FormatWrapper(format);
 
                 mListBoxFormat.Items.Add(formatWrapper);
             }
@@ -370,11 +370,11 @@ namespace JalbeTix.DotNet.OcrSimulator
         {
             foreach (string str in ocrVoucher.Format)
             {
-                var formatObsolete = OcrFormat.ToFormatFromHexString(str);
+                var format = OcrFormat.ToFormatFromHexString(str);
                 // The single-direction prompt runs only when Both is selected and a stored format
                 // has exactly one element. Stored formats are checked whatever format type is
                 // selected, and only the first match prompts, because of the return below.
-                if (1 == formatObsolete.Length && (mRadioButtonDirectionBoth.Checked))
+                if (1 == format.Length && (mRadioButtonDirectionBoth.Checked))
                 {
                     FormSingleChar form = new FormSingleChar() { Icon = new Icon(this.Icon, this.Size) };
                     form.ShowDialog();
@@ -603,28 +603,28 @@ namespace JalbeTix.DotNet.OcrSimulator
             mRichTextBoxFormat.Text = string.Empty;
             mRichTextBoxFormat.SelectionStart = 0;
             mRichTextBoxFormat.SelectionLength = 0;
-            int num2 = 50;
-            int num = 1;
-            while (num <= num2)
+            int rulerLength = 50;
+            int position = 1;
+            while (position <= rulerLength)
             {
-                int num3 = num % 10;
-                if (num3 == 0)
+                int digit = position % 10;
+                if (digit == 0)
                 {
                     AddToTextBoxImple("|", Color.Gray);
                 }
                 else
                 {
-                    AddToTextBoxImple(string.Format("{0}", num3), Color.Gray);
+                    AddToTextBoxImple(string.Format("{0}", digit), Color.Gray);
                 }
-                num++;
+                position++;
             }
 
-            int num4 = 3;
-            num = 0;
-            while (num < num4)
+            int padLength = 3;
+            position = 0;
+            while (position < padLength)
             {
                 AddToTextBoxImple("<", Color.Gray);
-                num++;
+                position++;
             }
             AddToTextBoxImple("\n", Color.Black);
         }
@@ -753,9 +753,9 @@ namespace JalbeTix.DotNet.OcrSimulator
             form.ShowDialog();
             if (null != form.Format)
             {
-                foreach (object obj2 in mListBoxFormat.Items)
+                foreach (object item in mListBoxFormat.Items)
                 {
-                    string str = ((FormatWrapper)obj2).FormatObsolete;
+                    string str = ((FormatWrapper)item).FormatObsolete;
                     // The duplicate check is case-sensitive. On a match nothing is added.
                     if (string.Compare(str, form.Format, false) == 0)
                     {
@@ -808,9 +808,9 @@ namespace JalbeTix.DotNet.OcrSimulator
         /// </summary>
         private void mNumericUpDownVariableLengthMin_ValueChanged(object sender, EventArgs e)
         {
-            int num = Convert.ToInt32(mNumericUpDownVariableLengthMax.Value);
-            int num2 = Convert.ToInt32(mNumericUpDownVariableLengthMin.Value);
-            if (num < num2) { mNumericUpDownVariableLengthMax.Value = mNumericUpDownVariableLengthMin.Value; }
+            int max = Convert.ToInt32(mNumericUpDownVariableLengthMax.Value);
+            int min = Convert.ToInt32(mNumericUpDownVariableLengthMin.Value);
+            if (max < min) { mNumericUpDownVariableLengthMax.Value = mNumericUpDownVariableLengthMin.Value; }
         }
 
         /// <summary>
@@ -819,9 +819,9 @@ namespace JalbeTix.DotNet.OcrSimulator
         /// </summary>
         private void mNumericUpDownVariableLengthMax_ValueChanged(object sender, EventArgs e)
         {
-            int num = Convert.ToInt32(mNumericUpDownVariableLengthMax.Value);
-            int num2 = Convert.ToInt32(mNumericUpDownVariableLengthMin.Value);
-            if (num < num2) { mNumericUpDownVariableLengthMin.Value = mNumericUpDownVariableLengthMax.Value; }
+            int max = Convert.ToInt32(mNumericUpDownVariableLengthMax.Value);
+            int min = Convert.ToInt32(mNumericUpDownVariableLengthMin.Value);
+            if (max < min) { mNumericUpDownVariableLengthMin.Value = mNumericUpDownVariableLengthMax.Value; }
         }
 
         private void mListBoxFormat_SelectedIndexChanged(object sender, EventArgs e)
