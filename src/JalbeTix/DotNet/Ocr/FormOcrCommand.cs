@@ -367,12 +367,10 @@ namespace JalbeTix.DotNet.Ocr
             for (int i = OcrVoucher.MorphologyCharWidthMin; i <= OcrVoucher.MorphologyCharWidthMax; i++)
             {
                 // The range runs from MorphologyCharWidthMin to MorphologyCharWidthMax inclusive.
-                // The mark here is the literal "*" rather than msDefaultMark, so the two must stay
-                // equal.
                 StringBuilder sb = new StringBuilder(Properties.Resources.OcrMenuVoucherMorphologyCharWidth1);
                 sb.Append(i);
                 sb.Append(Properties.Resources.OcrMenuVoucherMorphologyCharWidth2);
-                sb.Append(OcrVoucher.MorphologyCharWidthDefault == i ? "*" : String.Empty);
+                sb.Append(OcrVoucher.MorphologyCharWidthDefault == i ? msDefaultMark : String.Empty);
                 listBox.Items.Add(new MenuItem(tag, OcrVoucher.CommandMorphologyCharWidth(i), sb.ToString()));
             }
             // アルゴリズム K近傍

@@ -181,7 +181,7 @@ namespace JalbeTix.DotNet.Ocr
         private static byte[] ToActiveBits(String[] enabledChars, String[] availableChars)
         {
             int availableCharsCount = availableChars.Length;
-            int arraySize = availableCharsCount / 4 + ((availableCharsCount % 4 == 0) ? 0 : 1);
+            int arraySize = availableCharsCount / HALF_BYTE_BITS + ((availableCharsCount % HALF_BYTE_BITS == 0) ? 0 : 1);
             return ToActiveBits(enabledChars, availableChars, arraySize);
         }
 
@@ -203,7 +203,7 @@ namespace JalbeTix.DotNet.Ocr
                 // the flags 1,0,1,1 become 0xB.
                 curbyte = (byte)(curbyte << 1);
                 curbyte |= (byte)((-1 == IndexOf(enabledChars, availableChars[charIndex])) ? 0 : 1);
-                int remainder = (charIndex + 1) % 4;
+                int remainder = (charIndex + 1) % HALF_BYTE_BITS;
                 if (0 == remainder)
                 {
                     activeBits[index++] = curbyte;
@@ -218,7 +218,7 @@ namespace JalbeTix.DotNet.Ocr
                     if (charIndex == (availableCharsCount - 1))
                     {
                         // insert the last byte
-                        activeBits[index++] = (byte)(curbyte << (4 - remainder));
+                        activeBits[index++] = (byte)(curbyte << (HALF_BYTE_BITS - remainder));
                     }
                 }
             }
