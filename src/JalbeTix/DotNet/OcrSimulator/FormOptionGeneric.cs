@@ -10,7 +10,7 @@ namespace JalbeTix.DotNet.OcrSimulator
         private OcrGeneric mOcrGeneric;
         private OcrGeneric mOcrGenericTemp;
         private bool mIsEnglish;
-        private bool mIsReadingFormatType;
+        private bool mIsLoaded;
 
         public FormOptionGeneric(bool isEnglish)
         {
@@ -322,11 +322,9 @@ namespace JalbeTix.DotNet.OcrSimulator
             ReadVideoMode(ocrGeneric);
             ReadQuietZone(ocrGeneric);
             // Setting these Checked values can raise mRadioButtonInputFormat_CheckedChanged. While
-            // mIsReadingFormatType is set, that handler only updates the buttons and leaves the
-            // formats in mOcrGenericTemp for ReadFormat to list.
-            mIsReadingFormatType = true;
+            // mIsLoaded is false, that handler only updates the buttons and leaves the formats in
+            // mOcrGenericTemp for ReadFormat to list.
             ReadFormatType(ocrGeneric);
-            mIsReadingFormatType = false;
             ReadFormat(ocrGeneric);
             ReadThreshold(ocrGeneric);
 
@@ -441,7 +439,9 @@ namespace JalbeTix.DotNet.OcrSimulator
             // Edits go to a clone, so Cancel or closing the window leaves mOcrGeneric as the
             // caller set it. Only a successful OK replaces it.
             mOcrGenericTemp = (OcrGeneric)mOcrGeneric.Clone();
+            mIsLoaded = false;
             this.ToForm(mOcrGenericTemp);
+            mIsLoaded = true;
 
             // A fixed border together with equal minimum and maximum sizes keeps the dialog from
             // being resized.
@@ -480,7 +480,7 @@ namespace JalbeTix.DotNet.OcrSimulator
         private void mRadioButtonInputFormat_CheckedChanged(object sender, EventArgs e)
         {
             this.EnableButtonsSetClear(this.IsChangeableFormat());
-            if (mIsReadingFormatType) return;
+            if (!mIsLoaded) return;
             // Writing the type clears the formats in mOcrGenericTemp, so ReadFormat below empties
             // the list. Switching format type discards the formats entered so far.
             WriteFormatType(mOcrGenericTemp);
